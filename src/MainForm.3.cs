@@ -7,7 +7,6 @@ using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using System.IO;
 using System.Timers;
-using bralaRex.BusinessLayer;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
@@ -16,8 +15,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraBars;
 using DevExpress.XtraSplashScreen;
-using bralaRex.BusinessLayer.AyarPanes1;
-using mineZo.GelenKutusuSMS;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 namespace mineZo

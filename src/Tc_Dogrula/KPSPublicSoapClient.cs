@@ -1,0 +1,29 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.ServiceModel;
+
+namespace mineZo.Tc_Dogrula;
+
+[GeneratedCode("System.ServiceModel", "4.0.0.0")]
+[DebuggerStepThrough]
+public class KPSPublicSoapClient : ClientBase<KPSPublicSoap>, KPSPublicSoap
+{
+	public KPSPublicSoapClient()
+	{
+	}
+
+	[EditorBrowsable(EditorBrowsableState.Advanced)]
+	TCKimlikNoDogrulaResponse KPSPublicSoap.TCKimlikNoDogrula(TCKimlikNoDogrulaRequest request)
+	{
+		return base.Channel.TCKimlikNoDogrula(request);
+	}
+
+	public bool TCKimlikNoDogrula(long TCKimlikNo, string Ad, string Soyad, int DogumYili)
+	{
+		TCKimlikNoDogrulaRequest inValue = new TCKimlikNoDogrulaRequest();
+		inValue.Body = new TCKimlikNoDogrulaRequestBody(TCKimlikNo, Ad, Soyad, DogumYili);
+		TCKimlikNoDogrulaResponse retVal = ((KPSPublicSoap)this).TCKimlikNoDogrula(inValue);
+		return retVal.Body.TCKimlikNoDogrulaResult;
+	}
+}
