@@ -517,7 +517,7 @@ namespace mineZo
         {
             if (this.reklamlinki != "")
             {
-                Process.Start(this.reklamlinki);
+                if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", this.reklamlinki); else Process.Start(this.reklamlinki);
             }
         }
 
@@ -530,7 +530,7 @@ namespace mineZo
         {
             if (this.reklamlinki1 != "")
             {
-                Process.Start(this.reklamlinki1);
+                if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", this.reklamlinki1); else Process.Start(this.reklamlinki1);
             }
         }
         /// <summary>

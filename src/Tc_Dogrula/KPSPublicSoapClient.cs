@@ -10,6 +10,7 @@ namespace mineZo.Tc_Dogrula;
 public class KPSPublicSoapClient : ClientBase<KPSPublicSoap>, KPSPublicSoap
 {
 	public KPSPublicSoapClient()
+		: base(new BasicHttpBinding(), new EndpointAddress("http://tckimlik.nvi.gov.tr/Service/KPSPublic.asmx"))
 	{
 	}
 

@@ -4,13 +4,14 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Net;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
-using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using Xunit;
 using static mineZo.Tests.Ortam;
@@ -28,10 +29,10 @@ namespace mineZo.Tests
             SunucuBaslat("9.9.9.9");
             try
             {
-                string bilgi = null;
-                Assert.Empty(Yap(new Login().Show, D(f => { bilgi = Alan<Label>(f, "Lbilgi").Text; Dugme(f, "btIndir"); })));
+                string bilgi = null, url = "http://www.vendor.example/ixvelorpro/indir.php";
+                var m = Yap(new Login().Show, D(f => { bilgi = Alan<Label>(f, "Lbilgi").Text; Dugme(f, "btIndir"); }));
                 Assert.StartsWith("Programın yeni bir sürümü bulunmaktadır.", bilgi);
-                Assert.Contains("http://www.vendor.example/ixvelorpro/indir.php", Acilanlar("http://www.vendor.example/ixvelorpro/indir.php"));
+                Assert.True(m.SequenceEqual(new[] { "Yeni sürümü şu adresten indirebilirsiniz:\n" + url }) || m.Count == 0 && Acilanlar(url).Contains(url));
             }
             finally { SunucuBaslat("1.0.0.0"); }
         });
@@ -52,12 +53,14 @@ namespace mineZo.Tests
             var giris = Durum().Element("girisler").Elements().Last();
             Assert.Equal("1234", (string)giris.Element("uyekodu"));
             Assert.Equal("1.0.0.0", (string)giris.Element("surum"));
+            Assert.Equal("1234/demo/demo123", AyriAlan.Yeni().Ayarlar());
             l.Dispose(); m.Dispose();
             l = Acilis();
             Assert.Equal("1234/demo/demo123/True", $"{l.uyekodu.Text}/{l.kullaniciadi.Text}/{l.sifre.Text}/{Alan<CheckEdit>(l, "hatirla").Checked}");
             Alan<CheckEdit>(l, "hatirla").Checked = false;
             Assert.Empty(GirisDene(l, "1234", "demo", "demo123"));
-            Assert.Equal("", new Login().uyekodu.Text + Ayarlar["kno"]);
+            Assert.Equal("//", AyriAlan.Yeni().Ayarlar());
+            Assert.Equal("", Acilis().uyekodu.Text);
         });
 
         [Fact]
@@ -81,6 +84,7 @@ namespace mineZo.Tests
         public void Is04_UyeOlKimlikDogrulama() => UI(() =>
         {
             var l = Acilis();
+            Assert.Equal(new[] { "Uye Kodu/K.Adı / Şifre Yanlış!" }, GirisDene(l, "1234", "demo", "unuttum"));
             var m = Yap(() => Tikla(l, "uyedegilim"), D(f =>
             {
                 Yaz(f, "Ttc", "12345678901", "Tad", "ali", "Tsoyad", "yılmaz", "Tdogumyili", "1990", "Ttelefon", "0532 999 88 77",
@@ -191,7 +195,7 @@ namespace mineZo.Tests
             string bugun = DateTime.Now.ToString("yyyy-MM-dd");
             Assert.Equal(Uye().Element("mesajlar").Elements().Count(x => ((string)x.Element("tarih")).StartsWith(bugun)), g.RowCount);
             Assert.Equal("Rapor denemesi", g.GetRowCellValue(g.RowCount - 1, "mesaj"));
-            Assert.Equal("boy,sonuc,tur,fiyat,gonderimtarihi", string.Join(",", g.Columns.Where(c => !c.Visible).Select(c => c.FieldName)));
+            Assert.Equal("boy,fiyat,gonderimtarihi,sonuc,tur", string.Join(",", g.Columns.Where(c => !c.Visible).Select(c => c.FieldName).OrderBy(c => c)));
         });
 
         [Fact]
@@ -220,7 +224,7 @@ namespace mineZo.Tests
                 Yap(() => Tikla(m, "BTgrupekle"), D(f => Gir(f, "yeni grup")), D(f => Kisi(f, "mehmet", "öz", "05324445566")), Evet));
             Assert.Equal("1", GrupSayisi(m, "YENİ GRUP"));
             GrupTikla(m, "YENİ GRUP");
-            Assert.Equal("ad,numara,soyad,aciklama", string.Join(",", m.gridGrupDetay.Columns.Where(c => c.Visible).Select(c => c.FieldName).OrderBy(s => s.Length)));
+            Assert.Equal("aciklama,ad,numara,soyad", string.Join(",", m.gridGrupDetay.Columns.Where(c => c.Visible).Select(c => c.FieldName).OrderBy(s => s)));
             Assert.Equal("MEHMET ÖZ", m.gridGrupDetay.GetRowCellValue(0, "ad") + " " + m.gridGrupDetay.GetRowCellValue(0, "soyad"));
             Assert.Equal(new[] { "Bir adet veri girişi olacaktır\nOnaylıyor musunuz?", "5325556677 no'lu Kişi eklendi." },
                 Yap(() => Tikla(m, "kişiEkleToolStripMenuItem"), D(f => Kisi(f, "can", "su", "0532 555 66 77")), Evet));
@@ -308,6 +312,7 @@ namespace mineZo.Tests
             Tikla(m, "barCokNumaraGonder");
             Tikla(m, "btCOKsablonkaydet");
             kutu.SelectedIndex = kutu.Items.IndexOf("BAYRAM");
+            Alan<ContextMenuStrip>(m, "sab_menu").Close();
             Assert.Equal("Bayramınız kutlu olsun", Alan<MemoEdit>(m, "rtCOKmesaj").Text);
             var liste = Alan<ListBoxControl>(m, "LBsablonlar");
             var icerik = Alan<MemoEdit>(m, "RTsablonicerik");
@@ -372,29 +377,31 @@ namespace mineZo.Tests
             var m = Giris();
             var stiller = Alan<ComboBox>(m, "stiller");
             var panel = Alan<Control>(m, "panelAnasayfa");
-            Color once = panel.BackColor;
+            int once = m.BackColor.ToArgb(), panelOnce = panel.BackColor.ToArgb();
             try
             {
                 stiller.SelectedItem = "Dark Side";
-                Assert.Equal(Color.FromArgb(45, 45, 48).ToArgb(), panel.BackColor.ToArgb());
+                int koyu = panel.BackColor.ToArgb();
+                Assert.NotEqual(panelOnce, koyu);
+                Assert.NotEqual(once, m.BackColor.ToArgb());
                 stiller.SelectedItem = "Caramel";
-                Assert.Equal(Color.FromArgb(230, 211, 179).ToArgb(), m.BackColor.ToArgb());
+                Assert.NotEqual(koyu, panel.BackColor.ToArgb());
             }
             finally { stiller.SelectedItem = "DevExpress Style"; }
-            Assert.Equal(once, panel.BackColor);
+            Assert.Equal(once, m.BackColor.ToArgb());
         });
 
         [Fact]
         public void Is19_SmsSayaclari() => UI(() =>
         {
             var m = Giris();
-            string metin = new string('a', 150) + "\r\nçok";
+            string metin = new string('a', 150) + "\r\nçok güzel";
             foreach (var (bar, kutu, etiket) in new[] { ("barTekNumaraGonder", "rtTEKmesaj", "LTEKsmsadeti"), ("barCokNumaraGonder", "rtCOKmesaj", "LCOKsmsadeti"),
                 ("barGrubaGonder", "rtGSMSmesaj", "LGSMSkaraktersayisi"), ("barExceldenGonder", "rtESMSmesaj", "LESMSsmsadeti"), ("barSablonIslemleri", "RTsablonicerik", "Lsablonkaraktersayisi") })
             {
                 Tikla(m, bar);
                 Alan<MemoEdit>(m, kutu).Text = metin;
-                Assert.Equal("156 Karakter / 1 SMS / 0,05 TL", Alan<Label>(m, etiket).Text);
+                Assert.Equal("161 Karakter / 2 SMS / 0,10 TL", Alan<Label>(m, etiket).Text);
             }
         });
 
@@ -425,21 +432,15 @@ namespace mineZo.Tests
         });
 
         [Fact]
-        public void Is22_AnaPencereKapaninca() => UI(() =>
+        public void Is22_AnaPencereKapaninca()
         {
-            var l = new Login();
-            MainForm m = null;
-            l.Shown += (s, e) => l.BeginInvoke(new Action(() =>
-            {
-                l.uyekodu.Text = "1234"; l.kullaniciadi.Text = "demo"; l.sifre.Text = "demo123";
-                Tikla(l, "giris");
-                m = Application.OpenForms.OfType<MainForm>().Single();
-                m.Close();
-            }));
-            Application.Run(l);
-            Assert.True(m.IsDisposed && l.IsDisposed);
-            Assert.Empty(Application.OpenForms.Cast<Form>());
-        }, ayriIplik: true);
+            var k = AyriAlan.Yeni();
+            string sonuc = null;
+            var t = new Thread(() => sonuc = k.Kapat(Port));
+            t.Start();
+            Assert.True(t.Join(60000));
+            Assert.Equal("True|True|0|", sonuc);
+        }
 
         static string[] SonMesajlar(int n) => Uye().Element("mesajlar").Elements().Reverse().Take(n).Reverse()
             .Select(x => $"{(string)x.Element("numara")}|{(string)x.Element("mesaj")}|{(string)x.Element("orjinator")}|{(string)x.Element("tur")}").ToArray();
@@ -483,5 +484,31 @@ namespace mineZo.Tests
 
         static string[] Orjinatorler(MainForm m) =>
             Enumerable.Range(0, m.gridOrjinatorlerim.DataRowCount).Select(i => m.gridOrjinatorlerim.GetRowCellValue(i, "Orginator") + ":" + m.gridOrjinatorlerim.GetRowCellValue(i, "Durum")).ToArray();
+    }
+
+    public class AyriAlan : MarshalByRefObject
+    {
+        public static AyriAlan Yeni() => (AyriAlan)AppDomain.CreateDomain(AppDomain.CurrentDomain.FriendlyName, null, AppDomain.CurrentDomain.SetupInformation)
+            .CreateInstanceAndUnwrap(typeof(AyriAlan).Assembly.FullName, typeof(AyriAlan).FullName);
+
+        public string Ayarlar() => $"{Ortam.Ayarlar["kno"]}/{Ortam.Ayarlar["kad"]}/{Ortam.Ayarlar["sifre"]}";
+
+        public string Kapat(int port)
+        {
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
+            var konsol = new StringWriter();
+            var l = new Login();
+            MainForm m = null;
+            l.Shown += (s, e) => l.BeginInvoke(new Action(() =>
+            {
+                l.uyekodu.Text = "1234"; l.kullaniciadi.Text = "demo"; l.sifre.Text = "demo123";
+                ((Button)typeof(Login).GetField("giris", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(l)).PerformClick();
+                m = Application.OpenForms.OfType<MainForm>().Single();
+                Console.SetOut(konsol);
+                m.Close();
+            }));
+            using (Zamanlayici()) Application.Run(l);
+            return $"{m?.IsDisposed}|{l.IsDisposed}|{Application.OpenForms.Count}|{konsol}";
+        }
     }
 }

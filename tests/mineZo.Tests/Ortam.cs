@@ -1,4 +1,5 @@
-// Test environment: stand-in server as proxy, one UI thread, dialogs answered by a timer, reflection helpers.
+// Test environment: stand-in server as proxy, one UI thread, dialogs answered by a timer, reflection helpers
+// (Dispose outwaits the program's 5 s request timers: Mono can hang if one fires while the test domain unloads).
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -16,7 +17,6 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Linq;
 using DevExpress.XtraBars;
-using DevExpress.XtraEditors;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
@@ -33,9 +33,10 @@ namespace mineZo.Tests
         public static string Kok, Gecici, Veri, Acilan;
         public static int Port;
         static Process sunucu;
-        static readonly BlockingCollection<Action> isler = new BlockingCollection<Action>();
+        static BlockingCollection<Action> isler;
         internal static readonly List<string> Mesajlar = new List<string>();
         internal static readonly Queue<object> Cevaplar = new Queue<object>();
+        static DateTime sonTik;
         static readonly HashSet<Form> gorulen = new HashSet<Form>();
 
         public Ortam()
@@ -59,7 +60,13 @@ namespace mineZo.Tests
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + Port);
             File.Delete(Path.Combine(Application.StartupPath, "veritabani.mdb"));
             Ayarlar.Reset();
-            new Thread(() => { using (Zamanlayici()) foreach (var a in isler.GetConsumingEnumerable()) a(); }) { IsBackground = true }.Start();
+            Iplik();
+        }
+
+        static void Iplik()
+        {
+            var q = isler = new BlockingCollection<Action>();
+            new Thread(() => { using (Zamanlayici()) foreach (var a in q.GetConsumingEnumerable()) a(); }) { IsBackground = true }.Start();
         }
 
         public static void SunucuBaslat(string surum = null)
@@ -82,24 +89,36 @@ namespace mineZo.Tests
             var t = new Timer { Interval = 40 };
             t.Tick += (s, e) =>
             {
-                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && gorulen.Add(f)).ToList())
+                sonTik = DateTime.Now;
+                try
                 {
-                    var metin = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (metin != null)
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && gorulen.Add(f)).ToList())
                     {
-                        Mesajlar.Add((string)metin.GetValue(f));
-                        f.DialogResult = Cevaplar.Count > 0 && Cevaplar.Peek() is DialogResult ? (DialogResult)Cevaplar.Dequeue() : DialogResult.OK;
+                        var metin = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        if (metin != null)
+                        {
+                            Mesajlar.Add((string)metin.GetValue(f));
+                            f.DialogResult = Cevaplar.Count > 0 && Cevaplar.Peek() is DialogResult ? (DialogResult)Cevaplar.Dequeue() : DialogResult.OK;
+                        }
+                        else if (Cevaplar.Count > 0 && Cevaplar.Peek() is Action<Form> a)
+                        {
+                            Cevaplar.Dequeue();
+                            f.BeginInvoke(new Action(() =>
+                            {
+                                try { a(f); } catch (Exception h) { Mesajlar.Add("!" + h.Message); }
+                                if (!f.IsDisposed && f.Visible && f.DialogResult == DialogResult.None) { Mesajlar.Add("?" + f.Name + " açık kaldı"); f.Close(); }
+                            }));
+                        }
+                        else { Mesajlar.Add("?" + f.GetType().Name); f.DialogResult = DialogResult.Cancel; }
                     }
-                    else if (Cevaplar.Count > 0 && Cevaplar.Peek() is Action<Form>)
-                        f.BeginInvoke((Action<Form>)Cevaplar.Dequeue(), f);
-                    else { Mesajlar.Add("?" + f.GetType().Name); f.DialogResult = DialogResult.Cancel; }
                 }
+                catch (Exception h) { Mesajlar.Add("!" + h); }
             };
             t.Start();
             return t;
         }
 
-        public static void UI(Action a, bool ayriIplik = false)
+        public static void UI(Action a)
         {
             Exception hata = null;
             var bitti = new ManualResetEventSlim();
@@ -114,8 +133,15 @@ namespace mineZo.Tests
                     bitti.Set();
                 }
             };
-            if (ayriIplik) new Thread(() => { using (Zamanlayici()) is_(); }).Start(); else isler.Add(is_);
-            if (!bitti.Wait(TimeSpan.FromSeconds(90))) throw new TimeoutException();
+            isler.Add(is_);
+            if (!bitti.Wait(TimeSpan.FromSeconds(60)))
+            {
+                var acik = Application.OpenForms.Cast<Form>().ToList();
+                string durum = string.Join("|", Mesajlar) + " / " + (DateTime.Now - sonTik) + " " + string.Join(",", acik.Select(f => $"{f.Name}:{f.Modal}:{f.Visible}:{f.IsHandleCreated}:{gorulen.Contains(f)}"));
+                acik.ForEach(f => f.BeginInvoke(new Action(f.Dispose)));
+                if (!bitti.Wait(TimeSpan.FromSeconds(10))) Iplik();
+                throw new TimeoutException(durum);
+            }
             if (hata != null) ExceptionDispatchInfo.Capture(hata).Throw();
         }
 
@@ -123,6 +149,7 @@ namespace mineZo.Tests
         {
             try { sunucu.Kill(); sunucu.WaitForExit(); } catch (InvalidOperationException) { }
             try { Directory.Delete(Gecici, true); } catch (IOException) { }
+            Thread.Sleep(5500);
         }
     }
 
@@ -157,7 +184,7 @@ namespace mineZo.Tests
             switch (Alan<object>(o, ad))
             {
                 case BarItem b: b.PerformClick(); break;
-                case ToolStripItem t: t.PerformClick(); break;
+                case ToolStripItem t: t.PerformClick(); (t.Owner as ToolStripDropDown)?.Close(); break;
                 case Button b: Assert.True(b.CanSelect, ad + " görünmüyor"); b.PerformClick(); break;
                 case LinkLabel l: Cagir(l, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(l.Links[0])); break;
                 case Control c: Cagir(c, "OnClick", EventArgs.Empty); break;
@@ -180,7 +207,7 @@ namespace mineZo.Tests
         protected static Login Acilis()
         {
             var l = new Login();
-            Yap(l.Show);
+            Assert.Empty(Yap(l.Show));
             return l;
         }
 
