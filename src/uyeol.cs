@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -69,7 +70,7 @@ public class uyeol : XtraForm
 		}
 	}
 
-	private void btUyeol_Click(object sender, EventArgs e)
+	private async void btUyeol_Click(object sender, EventArgs e)
 	{
 		foreach (TextEdit t in new[] { Ttc, Tad, Tsoyad, Tdogumyili, Ttelefon, Teposta, Tkulad, Tsifre })
 		{
@@ -94,13 +95,18 @@ public class uyeol : XtraForm
 		string soyad = islem.BuyugeCevir(Tsoyad.Text.Trim());
 		try
 		{
-			using (var client = new Tc_Dogrula.KPSPublicSoapClient())
+			// Off the UI thread: Mono's WCF client can deadlock under the Windows Forms synchronization context.
+			bool dogru = await Task.Run(() =>
 			{
-				if (!client.TCKimlikNoDogrula(tc, ad, soyad, yil))
+				using (var client = new Tc_Dogrula.KPSPublicSoapClient())
 				{
-					islem.HataGoster("T.C. Kimlik Numarası doğrulanamadı!");
-					return;
+					return client.TCKimlikNoDogrula(tc, ad, soyad, yil);
 				}
+			});
+			if (!dogru)
+			{
+				islem.HataGoster("T.C. Kimlik Numarası doğrulanamadı!");
+				return;
 			}
 			string cevap = islem.GetVeri("http://www.vendor.example/ixvelorpro/uyeol.php?tc=" + tc + "&ad=" + Uri.EscapeDataString(ad) + "&soyad=" + Uri.EscapeDataString(soyad) + "&dogumyili=" + yil + "&telefon=" + numar + "&eposta=" + Uri.EscapeDataString(Teposta.Text.Trim()) + "&kulad=" + Uri.EscapeDataString(Tkulad.Text.Trim()) + "&sifre=" + Uri.EscapeDataString(Tsifre.Text)).Trim();
 			if (cevap.StartsWith("OK:"))

@@ -160,6 +160,13 @@ namespace DevExpress.XtraEditors
         public object EditValue { get => Text; set => Text = value?.ToString() ?? ""; }
         internal void FareBirak(MouseEventArgs e) => OnMouseUp(e);
 
+        // Mono gives a TextBox its own text menu, which would win over the program's ContextMenuStrip.
+        protected override void OnContextMenuStripChanged(EventArgs e)
+        {
+            if (ContextMenuStrip != null) ContextMenu = null;
+            base.OnContextMenuStripChanged(e);
+        }
+
         void Uygula()
         {
             var p = Properties;
@@ -210,6 +217,12 @@ namespace DevExpress.XtraEditors
             set => Text = value?.ToString();
         }
 
+        public override int SelectedIndex
+        {
+            get => base.SelectedIndex;
+            set { base.SelectedIndex = value; if (value < 0) base.Text = Properties.NullText ?? ""; }
+        }
+
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             if (SelectedIndex < 0) base.Text = Properties.NullText ?? "";
@@ -253,16 +266,20 @@ namespace DevExpress.XtraEditors
         public DateTime DateTime { get => deger ?? DateTime.MinValue; set => EditValue = value; }
         public override string Text { get => deger?.ToString("yyyy-MM-dd HH:mm:ss") ?? ""; set { if (Properties != null) EditValue = value; } }
 
+        // The bounds stay here, not in Mono's picker, which throws when the user picks past its MinDate/MaxDate.
+        DateTime Sinirla(DateTime d)
+        {
+            var p = Properties;
+            DateTime min = p.MinValue < MinimumDateTime ? MinimumDateTime : p.MinValue;
+            DateTime max = p.MaxValue > MaximumDateTime ? MaximumDateTime : p.MaxValue < min ? min : p.MaxValue;
+            return d < min ? min : d > max ? max : d;
+        }
+
         void Uygula()
         {
             ayar = true;
             var p = Properties;
-            DateTime en = MinimumDateTime, son = MaximumDateTime;
-            DateTime min = p.MinValue < en ? en : p.MinValue > son ? son : p.MinValue;
-            DateTime max = p.MaxValue > son ? son : p.MaxValue < min ? min : p.MaxValue;
-            MaxDate = son; MinDate = en;
-            Value = Value < min ? min : Value > max ? max : Value;
-            MinDate = min; MaxDate = max;
+            Value = Sinirla(Value);
             CustomFormat = p.Bicim;
             p.Appearance.Uygula(this);
             ayar = false;
@@ -273,13 +290,13 @@ namespace DevExpress.XtraEditors
         {
             if (deger == null) return;
             ayar = true;
-            var d = deger.Value;
-            Value = d < MinDate ? MinDate : d > MaxDate ? MaxDate : d;
+            Value = Sinirla(deger.Value);
             ayar = false;
         }
 
         protected override void OnValueChanged(EventArgs e)
         {
+            if (!ayar && Value != Sinirla(Value)) { Value = Sinirla(Value); return; }
             base.OnValueChanged(e);
             if (ayar) return;
             deger = Value;

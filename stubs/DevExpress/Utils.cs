@@ -111,15 +111,21 @@ namespace DevExpress.Skins
         internal static void Uygula(Control c)
         {
             var s = Default.Skins.Find(k => k.SkinName == LookAndFeel.UserLookAndFeel.Default.SkinName);
-            if (s != null) Boya(c, s);
+            if (s != null) { Kaydet(c); Boya(c, s); }
         }
 
         static Color[] Asil(Control c) => asil.GetValue(c, k => new[] { k.BackColor, k.ForeColor });
 
+        // Every control's own colours are recorded before any of its parents is painted.
+        static void Kaydet(Control c)
+        {
+            Asil(c);
+            foreach (Control k in c.Controls) Kaydet(k);
+        }
+
         static void Boya(Control c, SkinContainer s)
         {
             var o = Asil(c);
-            foreach (Control k in c.Controls) Asil(k);
             bool editor = c is TextBoxBase || c is ComboBox || c is ListBox || c is DataGridView || c is DateTimePicker || c is WebBrowser;
             if (s.Arka.IsEmpty) { if (o[0].A == 255) c.BackColor = o[0]; c.ForeColor = o[1]; }
             else if (!editor) { c.BackColor = s.Arka; c.ForeColor = s.Yazi.GetBrightness() > 0.5f ? s.Yazi : o[1]; }

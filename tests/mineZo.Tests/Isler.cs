@@ -38,30 +38,27 @@ namespace mineZo.Tests
         });
 
         [Fact]
-        public void Is02_Giris() => UI(() =>
+        public void Is02_Giris()
         {
-            var l = Acilis();
-            Assert.Equal(new[] { "Boş Bırakmayınız!" }, GirisDene(l, "", "", ""));
-            Assert.Equal(new[] { "Uye Kodu/K.Adı / Şifre Yanlış!" }, GirisDene(l, "1234", "demo", "yanlis"));
-            Assert.True(Alan<SimpleButton>(l, "giris").Enabled);
-            Alan<CheckEdit>(l, "hatirla").Checked = true;
-            Assert.Empty(GirisDene(l, "1234", "demo", "demo123"));
-            var m = Application.OpenForms.OfType<MainForm>().Single();
-            Assert.True(m.Visible && !l.Visible);
-            Assert.Equal("Sayın Deneme Kullanici", m.tAdSoyad.Caption);
-            Assert.Equal((int)Uye().Element("kredi") + " SMS", m.ustKalanSMS.Caption);
-            var giris = Durum().Element("girisler").Elements().Last();
-            Assert.Equal("1234", (string)giris.Element("uyekodu"));
-            Assert.Equal("1.0.0.0", (string)giris.Element("surum"));
-            Assert.Equal("1234/demo/demo123", AyriAlan.Yeni().Ayarlar());
-            l.Dispose(); m.Dispose();
-            l = Acilis();
-            Assert.Equal("1234/demo/demo123/True", $"{l.uyekodu.Text}/{l.kullaniciadi.Text}/{l.sifre.Text}/{Alan<CheckEdit>(l, "hatirla").Checked}");
-            Alan<CheckEdit>(l, "hatirla").Checked = false;
-            Assert.Empty(GirisDene(l, "1234", "demo", "demo123"));
-            Assert.Equal("//", AyriAlan.Yeni().Ayarlar());
-            Assert.Equal("", Acilis().uyekodu.Text);
-        });
+            UI(() =>
+            {
+                var l = Acilis();
+                Assert.Equal(new[] { "Boş Bırakmayınız!" }, GirisDene(l, "", "", ""));
+                Assert.Equal(new[] { "Uye Kodu/K.Adı / Şifre Yanlış!" }, GirisDene(l, "1234", "demo", "yanlis"));
+                Assert.True(Alan<SimpleButton>(l, "giris").Enabled);
+                Assert.Empty(GirisDene(l, "1234", "demo", "demo123"));
+                var m = Application.OpenForms.OfType<MainForm>().Single();
+                Assert.True(m.Visible && !l.Visible);
+                Assert.Equal("Sayın Deneme Kullanici", m.tAdSoyad.Caption);
+                Assert.Equal((int)Uye().Element("kredi") + " SMS", m.ustKalanSMS.Caption);
+                var giris = Durum().Element("girisler").Elements().Last();
+                Assert.Equal("1234", (string)giris.Element("uyekodu"));
+                Assert.Equal("1.0.0.0", (string)giris.Element("surum"));
+            });
+            Calistir(true);
+            Assert.StartsWith("1234/demo/demo123/True|", Calistir(false));
+            Assert.StartsWith("///False|", Calistir(true));
+        }
 
         [Fact]
         public void Is03_SifremiUnuttum() => UI(() =>
@@ -89,8 +86,8 @@ namespace mineZo.Tests
             {
                 Yaz(f, "Ttc", "12345678901", "Tad", "ali", "Tsoyad", "yılmaz", "Tdogumyili", "1990", "Ttelefon", "0532 999 88 77",
                     "Teposta", "ali@ornek.example", "Tkulad", "aliyilmaz", "Tsifre", "gizli12");
-                Dugme(f, "btUyeol");
-                Yaz(f, "Ttc", "10000000146"); Dugme(f, "btUyeol");
+                Dugme(f, "btUyeol"); Bekle(() => Mesajlar.Count == 1);
+                Yaz(f, "Ttc", "10000000146"); Dugme(f, "btUyeol"); Bekle(() => !f.Visible);
             }));
             Assert.Equal("T.C. Kimlik Numarası doğrulanamadı!", m[0]);
             Assert.Equal("Üyeliğiniz oluşturuldu. Üye kodunuz: " + l.uyekodu.Text, m[1]);
@@ -148,7 +145,7 @@ namespace mineZo.Tests
             int once = Kredi(m);
             var rt = Alan<MemoEdit>(m, "rtGSMSmesaj");
             GrupSec(m, 2);
-            rt.AppendText("Sayın "); Tikla(m, "adEkleToolStripMenuItem"); rt.AppendText(" "); Tikla(m, "soyadEkleToolStripMenuItem"); rt.AppendText(", kampanya başladı.");
+            rt.AppendText("Sayın "); SagTikla(rt, Alan<ToolStripItem>(m, "adEkleToolStripMenuItem")); rt.AppendText(" "); SagTikla(rt, Alan<ToolStripItem>(m, "soyadEkleToolStripMenuItem")); rt.AppendText(", kampanya başladı.");
             Assert.Equal("Sayın [ad] [soyad], kampanya başladı.", rt.Text);
             Assert.Equal(new[] { "2 SMS Gönderilecektir.\nSMS Gönderimi başlasın mı?", "Toplam 2 kişiye sms gönderilmiştir." }, Yap(() => Tikla(m, "btGSMSgonder"), Evet));
             Assert.Equal(new[] { "5301112233|Sayın Ali Veli, kampanya başladı.|DEMO|Turkce", "5302223344|Sayın Ayşe Kara, kampanya başladı.|DEMO|Turkce" }, SonMesajlar(2));
@@ -173,8 +170,8 @@ namespace mineZo.Tests
             Assert.Equal(new[] { "Numara", "Ad", "Tutar" }, sutun.Properties.Items.Cast<string>());
             var rt = Alan<MemoEdit>(m, "rtESMSmesaj");
             var menu = Alan<ContextMenuStrip>(m, "hitabmn2");
-            rt.AppendText("Sayın "); Cagir(menu, "OnItemClicked", new ToolStripItemClickedEventArgs(menu.Items[1]));
-            rt.AppendText(", borcunuz "); Cagir(menu, "OnItemClicked", new ToolStripItemClickedEventArgs(menu.Items[2])); rt.AppendText(" TL.");
+            rt.AppendText("Sayın "); SagTikla(rt, menu.Items[1]);
+            rt.AppendText(", borcunuz "); SagTikla(rt, menu.Items[2]); rt.AppendText(" TL.");
             Assert.Equal("Sayın [Ad], borcunuz [Tutar] TL.", rt.Text);
             sutun.Text = "Numara";
             Alan<CheckEdit>(m, "cbESMSturkce").Checked = true;
@@ -182,6 +179,7 @@ namespace mineZo.Tests
             Assert.Equal(new[] { "3 SMS gönderilecektir.\nSMS Gönderimi başlasın mı?", "Toplam 2 kişiye sms gönderilmiştir." }, Yap(() => Tikla(m, "btESMSgonder"), Evet));
             Assert.Equal(new[] { "5321112233|Sayın Ahmet, borcunuz 150 TL.|DEMO|Turkce", "5334445566|Sayın Ayşe, borcunuz 75 TL.|DEMO|Turkce" }, SonMesajlar(2));
             Assert.Equal(once - 2, Kredi(m));
+            Assert.Equal("", sutun.Text);
         });
 
         [Fact]
@@ -204,6 +202,8 @@ namespace mineZo.Tests
             Assert.StartsWith("OK:", new BralaRexWS.BralaRexcomWebService().TekSmsiBirdenCokNumarayaGonder("1234", "demo", "demo123", "DEMO", "5321112233", "Aylik rapor", "", "", "Normal"));
             var m = Giris();
             var ilk = DateTime.Today.AddDays(1 - DateTime.Today.Day);
+            Alan<System.Collections.Generic.List<Control>>(Alan<BarEditItem>(m, "barseconddate"), "editorler").OfType<DateTimePicker>().Single().Value = DateTime.Today;
+            Assert.Equal(DateTime.Today.AddDays(-1), ((DateTime)Alan<BarEditItem>(m, "barseconddate").EditValue).Date);
             Alan<BarEditItem>(m, "barfirstdate").EditValue = ilk.ToString("yyyy-MM-dd");
             Alan<BarEditItem>(m, "barseconddate").EditValue = DateTime.Today.ToString("yyyy-MM-dd");
             Assert.Empty(Yap(() => Tikla(m, "barikitarihiRaporu")));
@@ -377,18 +377,20 @@ namespace mineZo.Tests
             var m = Giris();
             var stiller = Alan<ComboBox>(m, "stiller");
             var panel = Alan<Control>(m, "panelAnasayfa");
-            int once = m.BackColor.ToArgb(), panelOnce = panel.BackColor.ToArgb();
+            string Renkler() => $"{m.BackColor.ToArgb()}/{panel.BackColor.ToArgb()}/{panel.ForeColor.ToArgb()}";
+            string once = Renkler();
+            Color yazi = panel.ForeColor;
             try
             {
-                stiller.SelectedItem = "Dark Side";
-                int koyu = panel.BackColor.ToArgb();
-                Assert.NotEqual(panelOnce, koyu);
-                Assert.NotEqual(once, m.BackColor.ToArgb());
+                stiller.SelectedItem = "Office 2010 Black";
+                Assert.Equal(Color.White, panel.ForeColor);
+                Assert.NotEqual(once, Renkler());
                 stiller.SelectedItem = "Caramel";
-                Assert.NotEqual(koyu, panel.BackColor.ToArgb());
+                Assert.Equal(Color.FromArgb(230, 211, 179), panel.BackColor);
+                Assert.Equal(yazi, panel.ForeColor);
             }
             finally { stiller.SelectedItem = "DevExpress Style"; }
-            Assert.Equal(once, m.BackColor.ToArgb());
+            Assert.Equal(once, Renkler());
         });
 
         [Fact]
@@ -434,12 +436,17 @@ namespace mineZo.Tests
         [Fact]
         public void Is22_AnaPencereKapaninca()
         {
+            Assert.EndsWith("|True|True|0|", Calistir(false));
+        }
+
+        static string Calistir(bool hatirla)
+        {
             var k = AyriAlan.Yeni();
             string sonuc = null;
-            var t = new Thread(() => sonuc = k.Kapat(Port));
+            var t = new Thread(() => sonuc = k.Kapat(Port, hatirla));
             t.Start();
             Assert.True(t.Join(60000));
-            Assert.Equal("True|True|0|", sonuc);
+            return sonuc;
         }
 
         static string[] SonMesajlar(int n) => Uye().Element("mesajlar").Elements().Reverse().Take(n).Reverse()
@@ -488,27 +495,40 @@ namespace mineZo.Tests
 
     public class AyriAlan : MarshalByRefObject
     {
-        public static AyriAlan Yeni() => (AyriAlan)AppDomain.CreateDomain(AppDomain.CurrentDomain.FriendlyName, null, AppDomain.CurrentDomain.SetupInformation)
-            .CreateInstanceAndUnwrap(typeof(AyriAlan).Assembly.FullName, typeof(AyriAlan).FullName);
+        public static AyriAlan Yeni()
+        {
+            var kurulum = AppDomain.CurrentDomain.SetupInformation;
+            kurulum.ConfigurationFile = typeof(Login).Assembly.Location + ".config";
+            return (AyriAlan)AppDomain.CreateDomain(AppDomain.CurrentDomain.FriendlyName, null, kurulum)
+                .CreateInstanceAndUnwrap(typeof(AyriAlan).Assembly.FullName, typeof(AyriAlan).FullName);
+        }
 
-        public string Ayarlar() => $"{Ortam.Ayarlar["kno"]}/{Ortam.Ayarlar["kad"]}/{Ortam.Ayarlar["sifre"]}";
-
-        public string Kapat(int port)
+        // Runs the program itself (its Main, its config file), logs in with or without Hatırla and closes the main window;
+        // returns the fields the login window showed at its start.
+        public string Kapat(int port, bool hatirla)
         {
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
             var konsol = new StringWriter();
-            var l = new Login();
+            string alanlar = null;
+            Login l = null;
             MainForm m = null;
-            l.Shown += (s, e) => l.BeginInvoke(new Action(() =>
+            var t = new System.Windows.Forms.Timer { Interval = 100 };
+            t.Tick += (s, e) =>
             {
-                l.uyekodu.Text = "1234"; l.kullaniciadi.Text = "demo"; l.sifre.Text = "demo123";
+                l = Application.OpenForms.OfType<Login>().FirstOrDefault(f => f.Visible);
+                if (l == null) return;
+                t.Stop();
+                var kutu = (CheckEdit)typeof(Login).GetField("hatirla", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(l);
+                alanlar = $"{l.uyekodu.Text}/{l.kullaniciadi.Text}/{l.sifre.Text}/{kutu.Checked}";
+                l.uyekodu.Text = "1234"; l.kullaniciadi.Text = "demo"; l.sifre.Text = "demo123"; kutu.Checked = hatirla;
                 ((Button)typeof(Login).GetField("giris", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(l)).PerformClick();
                 m = Application.OpenForms.OfType<MainForm>().Single();
                 Console.SetOut(konsol);
                 m.Close();
-            }));
-            using (Zamanlayici()) Application.Run(l);
-            return $"{m?.IsDisposed}|{l.IsDisposed}|{Application.OpenForms.Count}|{konsol}";
+            };
+            t.Start();
+            using (Zamanlayici()) AppDomain.CurrentDomain.ExecuteAssembly(typeof(Login).Assembly.Location);
+            return $"{alanlar}|{m?.IsDisposed}|{l?.IsDisposed}|{Application.OpenForms.Count}|{konsol}";
         }
     }
 }

@@ -51,6 +51,7 @@ namespace mineZo.Tests
             File.WriteAllText(xdg, "#!/bin/sh\necho \"$1\" >> '" + Acilan + "'\n");
             Process.Start("chmod", "+x " + xdg).WaitForExit();
             Environment.SetEnvironmentVariable("PATH", Gecici + ":" + Environment.GetEnvironmentVariable("PATH"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Gecici);
             var dinle = new TcpListener(IPAddress.Loopback, 0);
             dinle.Start();
             Port = ((IPEndPoint)dinle.LocalEndpoint).Port;
@@ -203,6 +204,24 @@ namespace mineZo.Tests
         }
 
         protected static void Dugme(Form f, string ad) => ((Button)Alan<object>(f, ad)).PerformClick();
+
+        // A right click as the user makes it (WM_CONTEXTMENU); Mono's own text menu would open instead and wait for the user.
+        protected static void SagTikla(Control c, ToolStripItem oge)
+        {
+            Assert.Null(Alan<ContextMenu>(c, "context_menu"));
+            var p = c.PointToScreen(new System.Drawing.Point(5, 5));
+            Cagir(c, "WndProc", Message.Create(c.Handle, 0x7B, c.Handle, (IntPtr)(p.Y << 16 | p.X)));
+            Assert.True(oge.Owner.Visible, "sağ tık menüsü açılmadı");
+            var r = oge.Bounds;
+            var e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            foreach (var olay in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" }) Cagir(oge.Owner, olay, e);
+            ((ToolStripDropDown)oge.Owner).Close();
+        }
+
+        protected static void Bekle(Func<bool> kosul)
+        {
+            for (var son = DateTime.Now.AddSeconds(20); !kosul() && DateTime.Now < son; Thread.Sleep(20)) Application.DoEvents();
+        }
 
         protected static Login Acilis()
         {
