@@ -10,6 +10,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Reflection;
+using System.Security.Cryptography;
 using System.Threading;
 
 
@@ -67,11 +68,26 @@ namespace mineZo
             {
                 waitManager.ShowWaitForm();
                 BralaRexWS.BralaRexcomWebService api = new BralaRexWS.BralaRexcomWebService();
-                string apiSonuc = api.UyeBilgisiSorgula(uyekodu.Text, kullaniciadi.Text, sifre.Text);
+                string apiSonuc;
+                try
+                {
+                    apiSonuc = api.UyeBilgisiSorgula(uyekodu.Text, kullaniciadi.Text, sifre.Text);
+                }
+                catch (Exception Exc)
+                {
+                    islem.HataGoster("İnternet bağlantınızı kontrol ediniz!\n" + Exc.Message);
+                    giris.Enabled = true;
+                    return;
+                }
 
                 if (apiSonuc.Contains("HATA:Kullanici bulunamadi"))
                 {
                     yanlis();
+                }
+                else if (apiSonuc.Split(new[] { "<br>" }, StringSplitOptions.RemoveEmptyEntries).Length < 11)
+                {
+                    islem.HataGoster(apiSonuc.StartsWith("HATA:") ? apiSonuc.Substring(5) : apiSonuc);
+                    giris.Enabled = true;
                 }
                 else
                 {
@@ -129,7 +145,7 @@ namespace mineZo
                     {
                         Settings.Default.kno = uyekodu.Text;
                         Settings.Default.kad = kullaniciadi.Text;
-                        Settings.Default.sifre = sifre.Text;
+                        Settings.Default.sifre = Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(sifre.Text), null, DataProtectionScope.CurrentUser));
                         Settings.Default.Save();
                     }
                     else
@@ -198,7 +214,14 @@ namespace mineZo
         {
             uyekodu.Text = Settings.Default.kno;
             kullaniciadi.Text = Settings.Default.kad;
-            sifre.Text = Settings.Default.sifre;
+            try
+            {
+                sifre.Text = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(Settings.Default.sifre), null, DataProtectionScope.CurrentUser));
+            }
+            catch (Exception)
+            {
+                sifre.Text = Settings.Default.sifre;
+            }
             uyekodu.Focus();
             if (uyekodu.Text.Length > 0)
             {

@@ -100,9 +100,9 @@ namespace mineZo
                     gridSMSRaporu.Columns["fiyat"].Visible = false;
                     gridSMSRaporu.Columns["gonderimtarihi"].Visible = false;
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    islem.HataGoster(veri);
+                    islem.HataGoster(veri == "" ? ex.Message : veri);
                     dg.DataSource = null;
                     return;
                 }
@@ -142,7 +142,7 @@ namespace mineZo
                     string targetURL = url;
                     byte[] PostData = null;
                     string Headers = null;
-                    string gonderilecek = "data=" + SMSKULLANININO + ":,:" + SMSKULLANICIADI + ":,:" + SMSSIFRE;
+                    string gonderilecek = "data=" + Uri.EscapeDataString(SMSKULLANININO) + ":,:" + Uri.EscapeDataString(SMSKULLANICIADI) + ":,:" + Uri.EscapeDataString(SMSSIFRE);
                     PostData = Encoding.UTF8.GetBytes(gonderilecek);
                     Headers = "Content-Type: application/x-www-form-urlencoded" + Environment.NewLine;
 
@@ -297,6 +297,7 @@ namespace mineZo
 
                     if (sayac < 1)
                     {
+                        rtCOKnumaralar.Text = string.Join("\r\n", numaralari);
                         hataver.SetError(rtCOKnumaralar, "Cep Telefonu formatı yanlış!", DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
                         return;
                     }
@@ -576,11 +577,11 @@ namespace mineZo
                 {
                     using (DataSet ds = new DataSet())
                     {
-                        string veri = islem.GetVeri("http://www.bralarex.com/grupapi.php?kulad=" + SMSKULLANICIADI + "&sifre=" + SMSSIFRE + "&kno=" + SMSKULLANININO);
+                        string veri = islem.GetVeri("http://www.bralarex.com/grupapi.php?kulad=" + Uri.EscapeDataString(SMSKULLANICIADI) + "&sifre=" + Uri.EscapeDataString(SMSSIFRE) + "&kno=" + Uri.EscapeDataString(SMSKULLANININO));
                         ds.ReadXml(GuvenliXmlOku(new StringReader(veri)));
                         if (ds.Tables.Count > 0)
                         {
-                            for (int i = 0; i < gridGruplar.DataRowCount; i++)
+                            for (int i = gridGruplar.DataRowCount - 1; i >= 0; i--)
                             {
                                 gridGruplar.DeleteRow(i);
                             }
@@ -624,7 +625,7 @@ namespace mineZo
 
             using (DataSet ds = new DataSet())
             {
-                string veri =  islem.GetVeri("http://www.bralarex.com/rehberapi.php?kulad="+SMSKULLANICIADI+"&sifre=" + SMSSIFRE + "&grup=" + x+"&kno="+SMSKULLANININO);
+                string veri =  islem.GetVeri("http://www.bralarex.com/rehberapi.php?kulad="+Uri.EscapeDataString(SMSKULLANICIADI)+"&sifre=" + Uri.EscapeDataString(SMSSIFRE) + "&grup=" + Uri.EscapeDataString(x)+"&kno="+Uri.EscapeDataString(SMSKULLANININO));
                 ds.ReadXml(GuvenliXmlOku(new StringReader(veri)));
                 if (ds.Tables.Count > 0)
                 {

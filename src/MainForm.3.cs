@@ -114,8 +114,9 @@ namespace mineZo
 
         private void gridView1_ShownEditor(object sender, EventArgs e)
         {
-            // A new MouseUp handler is attached every time the editor is shown, so a control that
-            // is reused can fire the handler more than once.
+            // The MouseUp handler is detached before it is attached, so an editor that is shown
+            // again runs it once.
+            gridGruplar.ActiveEditor.MouseUp -= new MouseEventHandler(ActiveEditor_MouseUp);
             gridGruplar.ActiveEditor.MouseUp += new MouseEventHandler(ActiveEditor_MouseUp);
         }
         private void ActiveEditor_MouseUp(object sender, MouseEventArgs e)
@@ -169,10 +170,9 @@ namespace mineZo
                         string exportFilePath = saveDialog.FileName;
                         string fileExtenstion = new FileInfo(exportFilePath).Extension;
 
-                        // The switch matches the extension exactly, so an upper-case extension
-                        // matches no case and nothing is written. The pdf, html and mht cases
-                        // cannot be reached from this filter.
-                        switch (fileExtenstion)
+                        // The switch matches the extension in lower case. The pdf, html and mht
+                        // cases cannot be reached from this filter.
+                        switch (fileExtenstion.ToLowerInvariant())
                         {
                             case ".xls":
                                 gridGrupDetay.ExportToXls(exportFilePath);
@@ -615,7 +615,6 @@ namespace mineZo
                         }
                         rSIL.CBgrupadi.Text = guncelgrup;
                         rSIL.ShowDialog();
-
                     }
                 }
             }
@@ -653,9 +652,8 @@ namespace mineZo
                                     rSIL.dosyaadi = dosyaadi;
                                     rSIL.uzanti = uzanti;
                                     rSIL.Text = guncelgrup + " - " + dosyaadi;
-                                    rSIL.ShowDialog();
-
                                     waitForm.CloseWaitForm();
+                                    rSIL.ShowDialog();
                                 }
                             }
                         }

@@ -67,9 +67,14 @@ namespace mineZo
                     // Split('*') break the reply into one entry per sender name.
                     var orjinatorekraniload = orjinatorcekyenisi.OrjinatorSorgula(this.SMSKULLANININO, this.SMSKULLANICIADI, this.SMSSIFRE, "").Replace("<br>", "*");
                     System.Console.WriteLine(orjinatorekraniload);
-                    // Only this exact error text counts as "no sender names"; any other reply,
-                    // including other errors, is parsed as a list and replaces the cache.
-                    if (!orjinatorekraniload.ToString().Contains("HATA:Orjinator yok !"))
+                    // This exact error text counts as "no sender names"; any other error is shown
+                    // and leaves the cache as it is; any other reply is parsed as a list and
+                    // replaces the cache.
+                    if (orjinatorekraniload.StartsWith("HATA:") && !orjinatorekraniload.Contains("HATA:Orjinator yok !"))
+                    {
+                        islem.HataGoster(orjinatorekraniload.Substring(5));
+                    }
+                    else if (!orjinatorekraniload.ToString().Contains("HATA:Orjinator yok !"))
                     { // hata yok ise 
                         // The cached rows for this user are removed before the fresh list is
                         // inserted, so the local table mirrors the service reply instead of
@@ -80,8 +85,7 @@ namespace mineZo
                         foreach (string alt in cekileydarlanlisn)
                         {
                             // Each entry is colon-separated: index 1 is the status, index 2 the
-                            // sender name, index 3 the description. An entry with fewer than four
-                            // parts throws IndexOutOfRange here.
+                            // sender name, index 3 the description.
                             ky = alt.Split(':');
                             // Empty pieces, such as the one after a trailing separator, are
                             // skipped.
@@ -247,9 +251,8 @@ namespace mineZo
             result3 = islem.BuyugeCevir(result3);
             if (result3 == "") return;
 
-            // The existence check is not filtered by user, so a name saved by any user on this
-            // database blocks it here.
-            if (islem.select_sorgusu($"Select * from sablonlar where sablonismi='{SqlMetni(result3)}'").Rows.Count < 1)
+            // The existence check is filtered by user, as the template list is.
+            if (islem.select_sorgusu($"Select * from sablonlar where sablonismi='{SqlMetni(result3)}' and kullanicino=?", new System.Data.OleDb.OleDbParameter("kullanicino", this.SMSKULLANININO)).Rows.Count < 1)
             {
                 if (islem.insert_update($"Insert into sablonlar (sablonismi,sablon,kullanicino) values('{SqlMetni(result3)}','{islem.GuvenlikAl(sablon)}','{SqlMetni(this.SMSKULLANININO)}')") > 0)
                 {

@@ -46,6 +46,12 @@ namespace mineZo.Tests
                 Assert.Equal(new[] { "Boş Bırakmayınız!" }, GirisDene(l, "", "", ""));
                 Assert.Equal(new[] { "Uye Kodu/K.Adı / Şifre Yanlış!" }, GirisDene(l, "1234", "demo", "yanlis"));
                 Assert.True(Alan<SimpleButton>(l, "giris").Enabled);
+                const string servis = "mineZo_BralaRexWS_BralaRex_com___WebService";
+                var adres = (string)Ayarlar[servis];
+                Ayarlar[servis] = adres.Replace("service.php", "tasindi.php");
+                try { Assert.StartsWith("İnternet bağlantınızı kontrol ediniz!", Assert.Single(GirisDene(l, "1234", "demo", "demo123"))); }
+                finally { Ayarlar[servis] = adres; }
+                Assert.True(Alan<SimpleButton>(l, "giris").Enabled);
                 Assert.Empty(GirisDene(l, "1234", "demo", "demo123"));
                 var m = Application.OpenForms.OfType<MainForm>().Single();
                 Assert.True(m.Visible && !l.Visible);
@@ -56,6 +62,9 @@ namespace mineZo.Tests
                 Assert.Equal("1.0.0.0", (string)giris.Element("surum"));
             });
             Calistir(true);
+            var ayarlar = string.Concat(Directory.GetFiles(Gecici, "user.config", SearchOption.AllDirectories).Select(File.ReadAllText));
+            Assert.Contains("\"sifre\"", ayarlar);
+            Assert.DoesNotContain("demo123", ayarlar);
             Assert.StartsWith("1234/demo/demo123/True|", Calistir(false));
             Assert.StartsWith("///False|", Calistir(true));
         }
@@ -271,13 +280,18 @@ namespace mineZo.Tests
         [Fact]
         public void Is12_GruplariIndir() => UI(() =>
         {
-            var m = Giris();
-            Assert.Empty(Yap(() => Tikla(m, "barGrupIndir")));
-            Assert.Empty(Yap(() => Tikla(m, "barGrupIndir")));
-            Tikla(m, "barGrupGoruntule");
-            Assert.Equal("2", GrupSayisi(m, "MUSTERILER"));
-            var t = Islem.select_sorgusu("Select ad,soyad,numara from gruplar where grupadi='MUSTERILER' and kullanicino='1234' order by numara");
-            Assert.Equal("Ahmet Yılmaz 5321112233|Ayşe Demir 5334445566", string.Join("|", t.Rows.Cast<DataRow>().Select(r => $"{r[0]} {r[1]} {r[2]}")));
+            SunucuBaslat(sifre: "demo&1#23");
+            try
+            {
+                var m = Giris(sifre: "demo&1#23");
+                Assert.Empty(Yap(() => Tikla(m, "barGrupIndir")));
+                Assert.Empty(Yap(() => Tikla(m, "barGrupIndir")));
+                Tikla(m, "barGrupGoruntule");
+                Assert.Equal("2", GrupSayisi(m, "MUSTERILER"));
+                var t = Islem.select_sorgusu("Select ad,soyad,numara from gruplar where grupadi='MUSTERILER' and kullanicino='1234' order by numara");
+                Assert.Equal("Ahmet Yılmaz 5321112233|Ayşe Demir 5334445566", string.Join("|", t.Rows.Cast<DataRow>().Select(r => $"{r[0]} {r[1]} {r[2]}")));
+            }
+            finally { SunucuBaslat(sifre: "demo123"); }
         });
 
         [Fact]
@@ -297,6 +311,9 @@ namespace mineZo.Tests
             Assert.Empty(Yap(() => Tikla(m, "barOrjinatorIndir")));
             Assert.Equal(Uye().Element("orjinatorler").Elements().Count(), m.gridOrjinatorlerim.DataRowCount);
             Assert.Equal(new[] { "DEMO" }, Alan<ComboBoxEdit>(m, "cbTEKorginator").Properties.Items.Cast<string>());
+            m.SMSSIFRE = "eskisifre";
+            Assert.Equal(new[] { "Kullanici bulunamadi" }, Yap(() => Tikla(m, "barOrjinatorIndir")));
+            Assert.Equal(Uye().Element("orjinatorler").Elements().Count(), Islem.select_sorgusu("Select * from orjinator where kullanicino='1234'").Rows.Count);
         });
 
         [Fact]

@@ -70,11 +70,12 @@ namespace mineZo.Tests
             new Thread(() => { using (Zamanlayici()) foreach (var a in q.GetConsumingEnumerable()) a(); }) { IsBackground = true }.Start();
         }
 
-        public static void SunucuBaslat(string surum = null)
+        public static void SunucuBaslat(string surum = null, string sifre = null)
         {
             if (sunucu != null) { sunucu.Kill(); sunucu.WaitForExit(); }
             string dosya = Path.Combine(Veri, "durum.json");
             if (surum != null) File.WriteAllText(dosya, Regex.Replace(File.ReadAllText(dosya), "\"surum\": \"[^\"]*\"", "\"surum\": \"" + surum + "\""));
+            if (sifre != null) File.WriteAllText(dosya, Regex.Replace(File.ReadAllText(dosya), "\"sifre\": \"demo[^\"]*\"", "\"sifre\": \"" + sifre + "\""));
             sunucu = Process.Start(new ProcessStartInfo("python3", $"\"{Path.Combine(Kok, "stubs", "sunucu", "sunucu.py")}\" --port {Port} --veri \"{Veri}\"") { UseShellExecute = false });
             for (int i = 0; ; i++)
                 try { using (new TcpClient("127.0.0.1", Port)) break; }
