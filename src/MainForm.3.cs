@@ -466,10 +466,10 @@ namespace mineZo
                 string upload_result = ws.UyeBilgisiSorgula(SMSKULLANININO, SMSKULLANICIADI, SMSSIFRE);
 
                 // The remaining credit is read from the fourth "<br>"-separated entry of the
-                // account reply, and the text after its first "=". Fewer entries, or no "=",
-                // throws an index exception.
-                var budtadayi = upload_result.Split(new[] { "<br>" }, StringSplitOptions.RemoveEmptyEntries)[3];
-                string kredi = (budtadayi.Split('=')[1]).Trim();
+                // account reply, and the text after its first "="; a shorter reply, such as an
+                // error, keeps the credit shown.
+                var budtadayi = upload_result.Split(new[] { "<br>" }, StringSplitOptions.RemoveEmptyEntries);
+                string kredi = budtadayi.Length > 3 ? (budtadayi[3].Split('=')[1]).Trim() : UnvisibleBakiye.Caption;
                 if (SMSILERITARIH == "")
                 {
                     // The recipient count is taken from the fourth ":"-separated field of an "OK"
@@ -518,8 +518,8 @@ namespace mineZo
             {
 
                 string upload_result = ws.UyeBilgisiSorgula(SMSKULLANININO, SMSKULLANICIADI, SMSSIFRE);
-                var budtadayi = upload_result.Split(new[] { "<br>" }, StringSplitOptions.RemoveEmptyEntries)[3];
-                string kredi = (budtadayi.Split('=')[1]).Trim();
+                var budtadayi = upload_result.Split(new[] { "<br>" }, StringSplitOptions.RemoveEmptyEntries);
+                string kredi = budtadayi.Length > 3 ? (budtadayi[3].Split('=')[1]).Trim() : UnvisibleBakiye.Caption;
                 string mejx;
                 if (SMSILERITARIH == "")
                 {
