@@ -615,6 +615,7 @@ namespace mineZo
                         }
                         rSIL.CBgrupadi.Text = guncelgrup;
                         rSIL.ShowDialog();
+
                     }
                 }
             }
