@@ -697,10 +697,10 @@ namespace mineZo
             this.UnvisibleBakiye.Name = "UnvisibleBakiye";
             this.UnvisibleBakiye.TextAlignment = System.Drawing.StringAlignment.Near;
             this.UnvisibleBakiye.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
+            this.InitializeSeritTekCokSayfalari();
+            this.InitializeGrupExcelRaporSayfalari();
+            this.InitializeIslemSayfalari();
+            this.InitializeMenulerVeForm();
         }
     }
 }

@@ -2,7 +2,7 @@ namespace mineZo
 {
     partial class MainForm
     {
-        private void InitializeComponentPart2()
+        private void InitializeSeritTekCokSayfalari()
         {
             rpSMSISLEMLERI.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
 							rpgSMSGonder,
@@ -430,7 +430,7 @@ namespace mineZo
             btCOKsmsgonder.Click += new System.EventHandler(btCOKsmsgonder_Click);
         }
 
-        private void InitializeComponentPart3()
+        private void InitializeGrupExcelRaporSayfalari()
         {
             tbGrubaGonder.Controls.Add(panelGrubaSMSGonder);
             tbGrubaGonder.Name = "tbGrubaGonder";

@@ -18,7 +18,7 @@ namespace mineZo
     {
         #region DesignerGenerated
 
-        private void InitializeComponentPart4()
+        private void InitializeIslemSayfalari()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             rpKULLANICIISLEMLERI.Image = mineZo.Properties.Resources.User_red32;

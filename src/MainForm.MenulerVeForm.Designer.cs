@@ -2,7 +2,7 @@ namespace mineZo
 {
     public partial class MainForm : DevExpress.XtraEditors.XtraForm
     {
-        private void InitializeComponentPart5()
+        private void InitializeMenulerVeForm()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             this.şablonuKaydetToolStripMenuItem.Click += new System.EventHandler(this.şablonuKaydetToolStripMenuItem_Click);
