@@ -207,7 +207,7 @@ namespace mineZo
             this.şablonuEkleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.sabln_combobox = new System.Windows.Forms.ToolStripComboBox();
             this.şablonuKaydetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.kay_ = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.sablonKullanMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.Sablonteklismsicinkullan = new System.Windows.Forms.ToolStripMenuItem();
             this.Sablongrubasmsicinkullan = new System.Windows.Forms.ToolStripMenuItem();
             this.Sabloncoklusmsicinkullan = new System.Windows.Forms.ToolStripMenuItem();
@@ -311,7 +311,7 @@ namespace mineZo
             ((System.ComponentModel.ISupportInitialize)(this.rtIstekMesaj.Properties)).BeginInit();
             this.sagtikGrid.SuspendLayout();
             this.sab_menu.SuspendLayout();
-            this.kay_.SuspendLayout();
+            this.sablonKullanMenu.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.hataver)).BeginInit();
             this.SuspendLayout();
             // 

@@ -112,7 +112,7 @@ namespace mineZo
             }
         }
 
-        private void gridView1_ShownEditor(object sender, EventArgs e)
+        private void gridGruplar_ShownEditor(object sender, EventArgs e)
         {
             // The MouseUp handler is detached before it is attached, so an editor that is shown
             // again runs it once.
@@ -168,11 +168,11 @@ namespace mineZo
                     if (saveDialog.ShowDialog() != DialogResult.Cancel)
                     {
                         string exportFilePath = saveDialog.FileName;
-                        string fileExtenstion = new FileInfo(exportFilePath).Extension;
+                        string fileExtension = new FileInfo(exportFilePath).Extension;
 
                         // The switch matches the extension in lower case. The pdf, html and mht
                         // cases cannot be reached from this filter.
-                        switch (fileExtenstion.ToLowerInvariant())
+                        switch (fileExtension.ToLowerInvariant())
                         {
                             case ".xls":
                                 gridGrupDetay.ExportToXls(exportFilePath);
@@ -201,7 +201,7 @@ namespace mineZo
             }
         }
 
-        private void gridView1_ShowGridMenu(object sender, PopupMenuShowingEventArgs e)
+        private void gridGrupDetay_ShowGridMenu(object sender, PopupMenuShowingEventArgs e)
         {
             GridView view = sender as GridView;
             if (view != null)
@@ -237,13 +237,13 @@ namespace mineZo
             using (SplashScreenManager waitForm = new SplashScreenManager(null, typeof(Loading), true, true))
             {
                 waitForm.ShowWaitForm();
-                object[] maletler = GetSelectedValues(gridGrupDetay, "ids");
+                object[] idler = GetSelectedValues(gridGrupDetay, "ids");
                 // The ids are joined without quotes, for example "3,7,9", and used directly in an
                 // IN (...) list.
-                string ssubeler = string.Join(",", maletler);
-                if (ssubeler.Length > 0)
+                string idListesi = string.Join(",", idler);
+                if (idListesi.Length > 0)
                 {
-                    var query = "Delete from gruplar where ids in (" + ssubeler + ")";
+                    var query = "Delete from gruplar where ids in (" + idListesi + ")";
                     GrupVTIslemleri("delete", gridGrupDetay.SelectedRowsCount.ToString(), query);
                 }
                 waitForm.CloseWaitForm();
@@ -255,29 +255,29 @@ namespace mineZo
         /// </summary>
         public void GrupVTIslemleri(string grupislemturu, string kayitsayisi, string query)
         {
-            string ss = "";
+            string islemAdi = "";
             if (grupislemturu == "update")
             {
-                ss += "Kayıt Güncellenmesi";
+                islemAdi += "Kayıt Güncellenmesi";
             }
             if (grupislemturu == "insert")
             {
-                ss += "Kayıt Eklenmesi";
+                islemAdi += "Kayıt Eklenmesi";
             }
             if (grupislemturu == "delete")
             {
-                ss += "Kayıt Silinmesi";
+                islemAdi += "Kayıt Silinmesi";
             }
-            if (islem.SoruSor(kayitsayisi + " " + ss))
+            if (islem.SoruSor(kayitsayisi + " " + islemAdi))
             {
                 if (islem.insert_update(query) > 0)
                 {
-                    islem.BilgiGoster(kayitsayisi + " Adet " + ss + " işlemi Başarılı.");
+                    islem.BilgiGoster(kayitsayisi + " Adet " + islemAdi + " işlemi Başarılı.");
                     gruplarigoster();
                 }
                 else
                 {
-                    islem.HataGoster(ss + " İşlemi Başarısız!");
+                    islem.HataGoster(islemAdi + " İşlemi Başarısız!");
                 }
             }
         }
@@ -289,11 +289,11 @@ namespace mineZo
                 using (SplashScreenManager waitForm = new SplashScreenManager(null, typeof(Loading), true, true))
                 {
                     waitForm.ShowWaitForm();
-                    object[] maletler = GetSelectedValues(gridGrupDetay, "ids");
-                    string ssubeler = string.Join(",", maletler);
-                    if (ssubeler.Length > 0)
+                    object[] idler = GetSelectedValues(gridGrupDetay, "ids");
+                    string idListesi = string.Join(",", idler);
+                    if (idListesi.Length > 0)
                     {
-                        var query = "Update gruplar set grupadi='" + SqlMetni(CBsecilenleriaktar.Text) + "' where ids in (" + ssubeler + ")";
+                        var query = "Update gruplar set grupadi='" + SqlMetni(CBsecilenleriaktar.Text) + "' where ids in (" + idListesi + ")";
                         GrupVTIslemleri("update", gridGrupDetay.SelectedRowsCount.ToString(), query);
                     }
                     waitForm.CloseWaitForm();
@@ -369,10 +369,9 @@ namespace mineZo
                     if (!islem.SoruSor(dgvGSMSsecilenler.Rows.Count + " SMS Gönderilecektir.\nSMS Gönderimi başlasın mı?")) { return; }
                     //sms gönder webserviceden!
                     var message = islem.KodaCevir(rtGSMSmesaj.Text);
-                    // The name is misleading: it is true when the text does contain a name
-                    // placeholder. True selects the per-recipient service call, and false sends
-                    // one shared text to a comma-joined number list.
-                    bool hepsiaynimesaj = message.Contains("[ad]") || message.Contains("[soyad]");
+                    // True when the text contains a name placeholder: it selects the per-recipient
+                    // service call, and false sends one shared text to a comma-joined number list.
+                    bool kisiyeOzelMesaj = message.Contains("[ad]") || message.Contains("[soyad]");
                     using (SplashScreenManager waitForm = new SplashScreenManager(null, typeof(Loading), true, true))
                     {
                         waitForm.ShowWaitForm();
@@ -382,7 +381,7 @@ namespace mineZo
                             SMSILERITARIH = cbGSMSileritarih.Checked ? dtpGSMStarih.Text : "";
                             int sayac = 0;
                             string Cevap = "";
-                            if (hepsiaynimesaj)
+                            if (kisiyeOzelMesaj)
                             {
                                 StringBuilder builder = new StringBuilder();
                                 foreach (DataGridViewRow item in dgvGSMSsecilenler.Rows)
@@ -463,13 +462,13 @@ namespace mineZo
         {
             if (cevap.StartsWith("OK"))
             {
-                string upload_result = ws.UyeBilgisiSorgula(SMSKULLANININO, SMSKULLANICIADI, SMSSIFRE);
+                string hesapCevabi = ws.UyeBilgisiSorgula(SMSKULLANININO, SMSKULLANICIADI, SMSSIFRE);
 
                 // The remaining credit is read from the fourth "<br>"-separated entry of the
                 // account reply, and the text after its first "="; a shorter reply, such as an
                 // error, keeps the credit shown.
-                var budtadayi = upload_result.Split(new[] { "<br>" }, StringSplitOptions.RemoveEmptyEntries);
-                string kredi = budtadayi.Length > 3 ? (budtadayi[3].Split('=')[1]).Trim() : UnvisibleBakiye.Caption;
+                var hesapBilgileri = hesapCevabi.Split(new[] { "<br>" }, StringSplitOptions.RemoveEmptyEntries);
+                string kredi = hesapBilgileri.Length > 3 ? (hesapBilgileri[3].Split('=')[1]).Trim() : UnvisibleBakiye.Caption;
                 if (SMSILERITARIH == "")
                 {
                     // The recipient count is taken from the fourth ":"-separated field of an "OK"
@@ -500,16 +499,16 @@ namespace mineZo
         {
             var cevaplar = cevap.Split(new[] { "|" }, StringSplitOptions.RemoveEmptyEntries);
             int say = 0;
-            bool hatablama = false;
+            bool hataVar = false;
             foreach (var item in cevaplar)
             {
-                if (item.Contains("HATA")) hatablama = true;
+                if (item.Contains("HATA")) hataVar = true;
                 else
                 {
-                    var say2 = item.Split(':');
+                    var alanlar = item.Split(':');
                     // Convert.ToInt32 throws if a successful batch reply has no numeric fourth
                     // field. The exception reaches the catch in the send handler.
-                    say += Convert.ToInt32(say2[3]);
+                    say += Convert.ToInt32(alanlar[3]);
                 }
             }
             // When the total is zero, every batch failed or reported zero, so all replies are
@@ -517,29 +516,29 @@ namespace mineZo
             if (say > 0)
             {
 
-                string upload_result = ws.UyeBilgisiSorgula(SMSKULLANININO, SMSKULLANICIADI, SMSSIFRE);
-                var budtadayi = upload_result.Split(new[] { "<br>" }, StringSplitOptions.RemoveEmptyEntries);
-                string kredi = budtadayi.Length > 3 ? (budtadayi[3].Split('=')[1]).Trim() : UnvisibleBakiye.Caption;
-                string mejx;
+                string hesapCevabi = ws.UyeBilgisiSorgula(SMSKULLANININO, SMSKULLANICIADI, SMSSIFRE);
+                var hesapBilgileri = hesapCevabi.Split(new[] { "<br>" }, StringSplitOptions.RemoveEmptyEntries);
+                string kredi = hesapBilgileri.Length > 3 ? (hesapBilgileri[3].Split('=')[1]).Trim() : UnvisibleBakiye.Caption;
+                string mesaj;
                 if (SMSILERITARIH == "")
                 {
-                    mejx = "Toplam " + say + " kişiye sms gönderilmiştir.";
-                    if (hatablama)
+                    mesaj = "Toplam " + say + " kişiye sms gönderilmiştir.";
+                    if (hataVar)
                     {
-                        mejx += " \nGönderilemeyen smsler de vardır!";
+                        mesaj += " \nGönderilemeyen smsler de vardır!";
                     }
-                    islem.BilgiGoster(mejx);
+                    islem.BilgiGoster(mesaj);
                     UnvisibleBakiye.Caption = kredi;
                     ustKalanSMS.Caption = kredi + " SMS";
                 }
                 else
                 {
-                    mejx = "Toplam " + say + " kişiye " + SMSILERITARIH + " tarihinde sms gönderilecektir.";
-                    if (hatablama)
+                    mesaj = "Toplam " + say + " kişiye " + SMSILERITARIH + " tarihinde sms gönderilecektir.";
+                    if (hataVar)
                     {
-                        mejx += " \nGönderilemeyecek smsler de vardır!";
+                        mesaj += " \nGönderilemeyecek smsler de vardır!";
                     }
-                    islem.BilgiGoster(mejx);
+                    islem.BilgiGoster(mesaj);
                     UnvisibleBakiye.Caption = kredi;
                     ustKalanSMS.Caption = kredi + " SMS";
                 }
@@ -579,13 +578,13 @@ namespace mineZo
             {
                 if (guncelgrup != "")
                 {
-                    using (rehberIslemleri rSIL = new rehberIslemleri(this))
+                    using (rehberIslemleri rEKLE = new rehberIslemleri(this))
                     {
-                        rSIL.CBgrupadi.Properties.Items.Add(guncelgrup);
-                        rSIL.CBgrupadi.Text = guncelgrup;
-                        rSIL.CBgrupadi.Enabled = false;
-                        rSIL.KULLANICINO = SMSKULLANININO;
-                        rSIL.ShowDialog();
+                        rEKLE.CBgrupadi.Properties.Items.Add(guncelgrup);
+                        rEKLE.CBgrupadi.Text = guncelgrup;
+                        rEKLE.CBgrupadi.Enabled = false;
+                        rEKLE.KULLANICINO = SMSKULLANININO;
+                        rEKLE.ShowDialog();
                     }
                 }
             }
@@ -601,20 +600,20 @@ namespace mineZo
             {
                 if (guncelgrup != "")
                 {
-                    using (rehberIslemleri rSIL = new rehberIslemleri(this))
+                    using (rehberIslemleri rDUZENLE = new rehberIslemleri(this))
                     {
-                        rSIL.Tid.Text = gridGrupDetay.GetFocusedRowCellValue("ids").ToString();
-                        rSIL.Tad.Text = gridGrupDetay.GetFocusedRowCellValue("ad").ToString();
-                        rSIL.Tnumara.Text = gridGrupDetay.GetFocusedRowCellValue("numara").ToString();
-                        rSIL.Tsoyad.Text = gridGrupDetay.GetFocusedRowCellValue("soyad").ToString();
-                        rSIL.Taciklama.Text = gridGrupDetay.GetFocusedRowCellValue("aciklama").ToString();
-                        rSIL.KULLANICINO = SMSKULLANININO;
+                        rDUZENLE.Tid.Text = gridGrupDetay.GetFocusedRowCellValue("ids").ToString();
+                        rDUZENLE.Tad.Text = gridGrupDetay.GetFocusedRowCellValue("ad").ToString();
+                        rDUZENLE.Tnumara.Text = gridGrupDetay.GetFocusedRowCellValue("numara").ToString();
+                        rDUZENLE.Tsoyad.Text = gridGrupDetay.GetFocusedRowCellValue("soyad").ToString();
+                        rDUZENLE.Taciklama.Text = gridGrupDetay.GetFocusedRowCellValue("aciklama").ToString();
+                        rDUZENLE.KULLANICINO = SMSKULLANININO;
                         foreach (string item in cbGSMSgruplar.Properties.Items)
                         {
-                            rSIL.CBgrupadi.Properties.Items.Add(item);
+                            rDUZENLE.CBgrupadi.Properties.Items.Add(item);
                         }
-                        rSIL.CBgrupadi.Text = guncelgrup;
-                        rSIL.ShowDialog();
+                        rDUZENLE.CBgrupadi.Text = guncelgrup;
+                        rDUZENLE.ShowDialog();
 
                     }
                 }
@@ -637,24 +636,24 @@ namespace mineZo
                         if (od.ShowDialog() == DialogResult.OK)
                         {
 
-                            using (excelRehberEkle rSIL = new excelRehberEkle(this))
+                            using (excelRehberEkle rEXCEL = new excelRehberEkle(this))
                             {
                                 using (SplashScreenManager waitForm = new SplashScreenManager(null, typeof(Loading), true, true))
                                 {
                                     waitForm.ShowWaitForm();
-                                    rSIL.KULLANICINO = SMSKULLANININO;
+                                    rEXCEL.KULLANICINO = SMSKULLANININO;
                                     foreach (var item in cbGSMSgruplar.Properties.Items)
                                     {
-                                        rSIL.excelgrupismi.Properties.Items.Add(item.ToString());
+                                        rEXCEL.excelgrupismi.Properties.Items.Add(item.ToString());
                                     }
-                                    rSIL.excelgrupismi.Text = guncelgrup;
+                                    rEXCEL.excelgrupismi.Text = guncelgrup;
                                     string dosyaadi = od.FileName;
                                     string uzanti = Path.GetExtension(od.FileName);
-                                    rSIL.dosyaadi = dosyaadi;
-                                    rSIL.uzanti = uzanti;
-                                    rSIL.Text = guncelgrup + " - " + dosyaadi;
+                                    rEXCEL.dosyaadi = dosyaadi;
+                                    rEXCEL.uzanti = uzanti;
+                                    rEXCEL.Text = guncelgrup + " - " + dosyaadi;
                                     waitForm.CloseWaitForm();
-                                    rSIL.ShowDialog();
+                                    rEXCEL.ShowDialog();
                                 }
                             }
                         }

@@ -111,7 +111,7 @@ namespace mineZo
             gridGrupDetay.OptionsView.ShowPreviewRowLines = DevExpress.Utils.DefaultBoolean.True;
             gridGrupDetay.OptionsView.ShowViewCaption = true;
             gridGrupDetay.PaintStyleName = "UltraFlat";
-            gridGrupDetay.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(gridView1_ShowGridMenu);
+            gridGrupDetay.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(gridGrupDetay_ShowGridMenu);
             gridGrupDetay.ViewCaption = "Grup Detayı";
             dgGruplar.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
             dgGruplar.Location = new System.Drawing.Point(9, 38);

@@ -6,13 +6,13 @@ namespace mineZo
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             this.şablonuKaydetToolStripMenuItem.Click += new System.EventHandler(this.şablonuKaydetToolStripMenuItem_Click);
-            this.kay_.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.sablonKullanMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.Sablonteklismsicinkullan,
             this.Sablongrubasmsicinkullan,
             this.Sabloncoklusmsicinkullan,
             this.Sablonexcelsmsicinkullan});
-            this.kay_.Name = "kay_";
-            this.kay_.Size = new System.Drawing.Size(219, 92);
+            this.sablonKullanMenu.Name = "sablonKullanMenu";
+            this.sablonKullanMenu.Size = new System.Drawing.Size(219, 92);
             // 
             // Sablonteklismsicinkullan
             // 
@@ -192,7 +192,7 @@ namespace mineZo
             ((System.ComponentModel.ISupportInitialize)(this.rtIstekMesaj.Properties)).EndInit();
             this.sagtikGrid.ResumeLayout(false);
             this.sab_menu.ResumeLayout(false);
-            this.kay_.ResumeLayout(false);
+            this.sablonKullanMenu.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.hataver)).EndInit();
             this.ResumeLayout(false);
 

@@ -61,37 +61,37 @@ namespace mineZo
             using (SplashScreenManager spMng = new SplashScreenManager(null, typeof(Loading), true, true))
             {
                 spMng.ShowWaitForm();
-                using (var orjinatorcekyenisi = new BralaRexWS.BralaRexcomWebService())
+                using (var servis = new BralaRexWS.BralaRexcomWebService())
                 {
                     // The service separates entries with "<br>"; turning it into '*' lets a single
                     // Split('*') break the reply into one entry per sender name.
-                    var orjinatorekraniload = orjinatorcekyenisi.OrjinatorSorgula(this.SMSKULLANININO, this.SMSKULLANICIADI, this.SMSSIFRE, "").Replace("<br>", "*");
-                    System.Console.WriteLine(orjinatorekraniload);
+                    var orjinatorCevabi = servis.OrjinatorSorgula(this.SMSKULLANININO, this.SMSKULLANICIADI, this.SMSSIFRE, "").Replace("<br>", "*");
+                    System.Console.WriteLine(orjinatorCevabi);
                     // This exact error text counts as "no sender names"; any other error is shown
                     // and leaves the cache as it is; any other reply is parsed as a list and
                     // replaces the cache.
-                    if (orjinatorekraniload.StartsWith("HATA:") && !orjinatorekraniload.Contains("HATA:Orjinator yok !"))
+                    if (orjinatorCevabi.StartsWith("HATA:") && !orjinatorCevabi.Contains("HATA:Orjinator yok !"))
                     {
-                        islem.HataGoster(orjinatorekraniload.Substring(5));
+                        islem.HataGoster(orjinatorCevabi.Substring(5));
                     }
-                    else if (!orjinatorekraniload.ToString().Contains("HATA:Orjinator yok !"))
+                    else if (!orjinatorCevabi.Contains("HATA:Orjinator yok !"))
                     { // hata yok ise 
                         // The cached rows for this user are removed before the fresh list is
                         // inserted, so the local table mirrors the service reply instead of
                         // accumulating duplicates.
                         islem.insert_update($"Delete * from orjinator where kullanicino='{SqlMetni(this.SMSKULLANININO)}'");
-                        var cekileydarlanlisn = orjinatorekraniload.Split('*');
-                        string[] ky;
-                        foreach (string alt in cekileydarlanlisn)
+                        var orjinatorSatirlari = orjinatorCevabi.Split('*');
+                        string[] alanlar;
+                        foreach (string satir in orjinatorSatirlari)
                         {
                             // Each entry is colon-separated: index 1 is the status, index 2 the
                             // sender name, index 3 the description.
-                            ky = alt.Split(':');
+                            alanlar = satir.Split(':');
                             // Empty pieces, such as the one after a trailing separator, are
                             // skipped.
-                            if (ky[0] != "")
+                            if (alanlar[0] != "")
                             {
-                                islem.insert_update($"insert into [orjinator](Orginator,Aciklama,Durum,kullanicino) values  ('{SqlMetni(ky[2].Trim())}','{SqlMetni(ky[3])}','{SqlMetni(ky[1].Trim())}','{SqlMetni(this.SMSKULLANININO)}')");
+                                islem.insert_update($"insert into [orjinator](Orginator,Aciklama,Durum,kullanicino) values  ('{SqlMetni(alanlar[2].Trim())}','{SqlMetni(alanlar[3])}','{SqlMetni(alanlar[1].Trim())}','{SqlMetni(this.SMSKULLANININO)}')");
                             }
                         }
                         // The grid and combos are filled from the table just written, not from the
@@ -176,15 +176,14 @@ namespace mineZo
         /// <returns>The <see cref="bool"/>.</returns>
         public bool OrjinatorKontrol(string kelime)
         {
-            var kelimex = new StringBuilder(kelime);
-            for (int k = 0; k < kelimex.Length; k++)
+            for (int k = 0; k < kelime.Length; k++)
             {
                 // Dot, hyphen and underscore are allowed even though char.IsPunctuation classes
                 // them as punctuation, so they must be tested before the general check.
-                if (kelimex[k] == '.' || kelimex[k] == '-' || kelimex[k] == '_') { }
-                else if (kelimex[k] == 'ş' || kelimex[k] == 'Ş' || kelimex[k] == 'ı' || kelimex[k] == 'İ' || kelimex[k] == 'ç' || kelimex[k] == 'Ç' || kelimex[k] == 'ğ' || kelimex[k] == 'Ğ' || kelimex[k] == 'ö' || kelimex[k] == 'Ö' || kelimex[k] == 'ü' || kelimex[k] == 'Ü' || Char.IsPunctuation(kelimex[k]) || Char.IsSymbol(kelimex[k]))
+                if (kelime[k] == '.' || kelime[k] == '-' || kelime[k] == '_') { }
+                else if (kelime[k] == 'ş' || kelime[k] == 'Ş' || kelime[k] == 'ı' || kelime[k] == 'İ' || kelime[k] == 'ç' || kelime[k] == 'Ç' || kelime[k] == 'ğ' || kelime[k] == 'Ğ' || kelime[k] == 'ö' || kelime[k] == 'Ö' || kelime[k] == 'ü' || kelime[k] == 'Ü' || Char.IsPunctuation(kelime[k]) || Char.IsSymbol(kelime[k]))
                 {
-                    islem.HataGoster($"' {kelimex[k]} ' karakteri Orjinatör için girilemez!");
+                    islem.HataGoster($"' {kelime[k]} ' karakteri Orjinatör için girilemez!");
                     return true;
                 }
             }
@@ -217,13 +216,13 @@ namespace mineZo
                 }
                 if (islem.SoruSor($"{this.txorjinator.Text} Adlı Orjinatörü eklemek istiyor musunuz?"))
                 {
-                    using (var orjinatoreklenecek = new BralaRexWS.BralaRexcomWebService())
+                    using (var servis = new BralaRexWS.BralaRexcomWebService())
                     {
-                        string orj = orjinatoreklenecek.OrjinatorGonder(this.SMSKULLANININO, this.SMSKULLANICIADI, this.SMSSIFRE, this.txorjinator.Text, islem.GuvenlikAl(this.rtaciklama.Text));
-                        islem.BilgiGoster(orj);
+                        string cevap = servis.OrjinatorGonder(this.SMSKULLANININO, this.SMSKULLANICIADI, this.SMSSIFRE, this.txorjinator.Text, islem.GuvenlikAl(this.rtaciklama.Text));
+                        islem.BilgiGoster(cevap);
                         // A reply containing "OK" marks a pending request, so the next visit to
                         // the sender-name screen downloads the list again.
-                        OrjinatorCekimAktif = orj.Contains("OK");
+                        OrjinatorCekimAktif = cevap.Contains("OK");
                     }
                 }
                 return;
@@ -245,24 +244,24 @@ namespace mineZo
             {
                 return;
             }
-            var result3 = islem.inputbox("Şablonu Kaydetmek İstiyor musunuz", "Şablonu Kaydetmek İstiyor musunuz?");
+            var sablonismi = islem.inputbox("Şablonu Kaydetmek İstiyor musunuz", "Şablonu Kaydetmek İstiyor musunuz?");
             // Names are normalized before lookup and insert, so the uniqueness check matches saved
             // names regardless of the case the user typed.
-            result3 = islem.BuyugeCevir(result3);
-            if (result3 == "") return;
+            sablonismi = islem.BuyugeCevir(sablonismi);
+            if (sablonismi == "") return;
 
             // The existence check is filtered by user, as the template list is.
-            if (islem.select_sorgusu($"Select * from sablonlar where sablonismi='{SqlMetni(result3)}' and kullanicino=?", new System.Data.OleDb.OleDbParameter("kullanicino", this.SMSKULLANININO)).Rows.Count < 1)
+            if (islem.select_sorgusu($"Select * from sablonlar where sablonismi='{SqlMetni(sablonismi)}' and kullanicino=?", new System.Data.OleDb.OleDbParameter("kullanicino", this.SMSKULLANININO)).Rows.Count < 1)
             {
-                if (islem.insert_update($"Insert into sablonlar (sablonismi,sablon,kullanicino) values('{SqlMetni(result3)}','{islem.GuvenlikAl(sablon)}','{SqlMetni(this.SMSKULLANININO)}')") > 0)
+                if (islem.insert_update($"Insert into sablonlar (sablonismi,sablon,kullanicino) values('{SqlMetni(sablonismi)}','{islem.GuvenlikAl(sablon)}','{SqlMetni(this.SMSKULLANININO)}')") > 0)
                 {
-                    islem.BilgiGoster($"{result3} Şablonu Başarılı bir şekilde kaydedildi.");
+                    islem.BilgiGoster($"{sablonismi} Şablonu Başarılı bir şekilde kaydedildi.");
                     this.sablonlarial();
                 }
             }
             else
             {
-                islem.HataGoster($"{result3} Şablonu zaten var!");
+                islem.HataGoster($"{sablonismi} Şablonu zaten var!");
             }
         }
         /// <summary>
@@ -271,10 +270,9 @@ namespace mineZo
         /// <returns>The <see cref="string"/>.</returns>
         public string sablonkullan()
         {
-            // sablonx is filled in the same order as the combo in sablonlarial, so the combo index
-            // selects the matching template text. No selection gives -1 and throws.
-            int y = sabln_combobox.SelectedIndex;
-            return sablonx[y];
+            // sablonMetinleri is filled in the same order as the combo in sablonlarial, so the combo
+            // index selects the matching template text. No selection gives -1 and throws.
+            return sablonMetinleri[sabln_combobox.SelectedIndex];
         }
         /// <summary>
         /// The sablonlarial.
@@ -286,13 +284,13 @@ namespace mineZo
                 sabln_combobox.Items.Clear();
                 // The three lists are cleared and refilled together so their indexes stay aligned;
                 // LBsablonlar_Click and sablonkullan rely on this.
-                sablonx.Clear();
+                sablonMetinleri.Clear();
                 this.LBsablonlar.Items.Clear();
 
                 foreach (System.Data.DataRow row in data.Rows)
                 {
                     this.LBsablonlar.Items.Add(row["sablonismi"].ToString());
-                    sablonx.Add(row["sablon"].ToString());
+                    sablonMetinleri.Add(row["sablon"].ToString());
                     sabln_combobox.Items.Add(row["sablonismi"].ToString());
                 }
             }
@@ -311,11 +309,11 @@ namespace mineZo
                     if (islem.insert_update($"Update sablonlar set sablon='{islem.GuvenlikAl(this.RTsablonicerik.Text)}' where kullanicino='{SqlMetni(this.SMSKULLANININO)}' and sablonismi='{SqlMetni(this.LBsablonlar.Text)}'") > 0)
                     {
                         sablonlarial();
-                        islem.BilgiGoster($"Şablon düzenlendi.");
+                        islem.BilgiGoster("Şablon düzenlendi.");
                     }
                     else
                     {
-                        islem.HataGoster($"Şablon düzenlenemedi!");
+                        islem.HataGoster("Şablon düzenlenemedi!");
                     }
                 }
             }
@@ -330,9 +328,9 @@ namespace mineZo
         {
             if (LBsablonlar.SelectedIndex > -1)
             {
-                kay_.Show();
-                kay_.Left = Control.MousePosition.X;
-                kay_.Top = Control.MousePosition.Y;
+                sablonKullanMenu.Show();
+                sablonKullanMenu.Left = Control.MousePosition.X;
+                sablonKullanMenu.Top = Control.MousePosition.Y;
             }
         }
         /// <summary>
@@ -349,11 +347,11 @@ namespace mineZo
                     if (islem.insert_update($"Delete from sablonlar  where kullanicino='{SqlMetni(this.SMSKULLANININO)}' and sablonismi='{SqlMetni(this.LBsablonlar.Text)}'") > 0)
                     {
                         sablonlarial();
-                        islem.BilgiGoster($"Şablon silindi.");
+                        islem.BilgiGoster("Şablon silindi.");
                     }
                     else
                     {
-                        islem.HataGoster($"Şablon silinemedi!");
+                        islem.HataGoster("Şablon silinemedi!");
                     }
                 }
             }
@@ -367,7 +365,7 @@ namespace mineZo
         {
             if (LBsablonlar.SelectedIndex > -1)
             {
-                RTsablonicerik.Text = sablonx[LBsablonlar.SelectedIndex];
+                RTsablonicerik.Text = sablonMetinleri[LBsablonlar.SelectedIndex];
             }
         }
         /// <summary>

@@ -27,12 +27,12 @@ namespace mineZo
         private DataTable tumgruplar = null;
         string guncelgrup = "";
         bool OrjinatorCekimAktif = false;
-        private readonly List<string> sablonx = new List<string>();
+        private readonly List<string> sablonMetinleri = new List<string>();
 
         public MainForm()
         {
             InitializeComponent();
-            gridGruplar.ShownEditor += (gridView1_ShownEditor);
+            gridGruplar.ShownEditor += (gridGruplar_ShownEditor);
         }
 
         private static XmlReader GuvenliXmlOku(TextReader okuyucu)
@@ -61,7 +61,7 @@ namespace mineZo
 
         private void MainForm_Load(object sender, EventArgs e)
         {
-            stiller.SelectedIndexChanged += (comboBoxEdit1_SelectedIndexChanged);
+            stiller.SelectedIndexChanged += (stiller_SelectedIndexChanged);
 
             foreach (SkinContainer skin in SkinManager.Default.Skins)
             {
@@ -139,14 +139,11 @@ namespace mineZo
                 s.ShowWaitForm();
                 try
                 {
-                    string targetURL = url;
-                    byte[] PostData = null;
-                    string Headers = null;
                     string gonderilecek = "data=" + Uri.EscapeDataString(SMSKULLANININO) + ":,:" + Uri.EscapeDataString(SMSKULLANICIADI) + ":,:" + Uri.EscapeDataString(SMSSIFRE);
-                    PostData = Encoding.UTF8.GetBytes(gonderilecek);
-                    Headers = "Content-Type: application/x-www-form-urlencoded" + Environment.NewLine;
+                    byte[] PostData = Encoding.UTF8.GetBytes(gonderilecek);
+                    string Headers = "Content-Type: application/x-www-form-urlencoded" + Environment.NewLine;
 
-                    wb.Navigate(targetURL, "", PostData, Headers);
+                    wb.Navigate(url, "", PostData, Headers);
                     tabControl.SelectedTabPage = tbWebBrowser;
                 }
                 catch
@@ -186,13 +183,12 @@ namespace mineZo
         }
 
 
-        private void comboBoxEdit1_SelectedIndexChanged(object sender, EventArgs e)
+        private void stiller_SelectedIndexChanged(object sender, EventArgs e)
         {
             ComboBox cb = sender as ComboBox;
             if (cb != null)
             {
-                string caption = cb.Text;
-                UserLookAndFeel.Default.SkinName = caption;
+                UserLookAndFeel.Default.SkinName = cb.Text;
             }
         }
 
@@ -280,17 +276,16 @@ namespace mineZo
                 try
                 {
                     string[] numaralari = rtCOKnumaralar.Text.Split("\r\n".ToArray(), StringSplitOptions.RemoveEmptyEntries);
-                    var tekilNumaralar = numaralari.Distinct();
                     rtCOKnumaralar.Text = "";
-                    string[] tekilDizi = tekilNumaralar as string[] ?? tekilNumaralar.ToArray();
-                    StringBuilder seabs = new StringBuilder();
+                    string[] tekilDizi = numaralari.Distinct().ToArray();
+                    StringBuilder gonderilecekler = new StringBuilder();
                     int sayac = 0;
                     string gsmno;
                     foreach (string numara in tekilDizi)
                     {
                         if (islem.numaravalidmi(numara, out gsmno))
                         {
-                            seabs.Append(gsmno + ",");
+                            gonderilecekler.Append(gsmno + ",");
                             sayac++;
                         }
                     }
@@ -302,7 +297,7 @@ namespace mineZo
                         return;
                     }
 
-                    rtCOKnumaralar.Text = seabs.ToString().Replace(",", "\n");
+                    rtCOKnumaralar.Text = gonderilecekler.ToString().Replace(",", "\n");
 
                     if (islem.SoruSor("Toplam " + sayac + " kişiye sms gönderilecektir.\nGönderilsin mi?"))
                     {
@@ -311,7 +306,7 @@ namespace mineZo
                         SMSTIP = cbCOKturkce.Checked ? "Turkce" : "Normal";
                         SMSILERITARIH = cbCOKileritarih.Checked ? dtpCOKtarih.Text : "";
 
-                        string veris = ws.TekSmsiBirdenCokNumarayaGonder(SMSKULLANININO, SMSKULLANICIADI, SMSSIFRE, cbCOKorginator.Text, seabs.ToString(), yeniSMS, SMSILERITARIH, "", SMSTIP);
+                        string veris = ws.TekSmsiBirdenCokNumarayaGonder(SMSKULLANININO, SMSKULLANICIADI, SMSSIFRE, cbCOKorginator.Text, gonderilecekler.ToString(), yeniSMS, SMSILERITARIH, "", SMSTIP);
                         CevapCozumle(veris);
                         barCokNumaraGonder.PerformClick();
                     }
@@ -497,39 +492,39 @@ namespace mineZo
                     string yeniSMS = islem.KodaCevir(rtESMSmesaj.Text);
                     SMSTIP = cbESMSturkce.Checked ? "Turkce" : "Normal";
                     SMSILERITARIH = cbESMSileritarih.Checked ? dtpESMStarih.Text : "";
-                    string gonderimtipix = cbESMSnumarasutunu.Text;
+                    string numaraSutunu = cbESMSnumarasutunu.Text;
 
                     int sayac = 0;
                     if (mesajvar)
                     {
                         string smsver = "";
                         string gsmno = string.Empty;
-                        StringBuilder seabs = new StringBuilder();
+                        StringBuilder gonderilecekler = new StringBuilder();
                         for (int i = 0; i < gridViewExcelSms.DataRowCount; i++)
                         {
-                            if (islem.numaravalidmi(gridViewExcelSms.GetRowCellValue(i, gonderimtipix).ToString(), out gsmno))
+                            if (islem.numaravalidmi(gridViewExcelSms.GetRowCellValue(i, numaraSutunu).ToString(), out gsmno))
                             {
-                                StringBuilder sabits = new StringBuilder(yeniSMS);
+                                StringBuilder kisiselMesaj = new StringBuilder(yeniSMS);
                                 foreach (string t in cbESMSnumarasutunu.Properties.Items)
                                 {
-                                    sabits.Replace("[" + t + "]", gridViewExcelSms.GetRowCellValue(i, t).ToString());
+                                    kisiselMesaj.Replace("[" + t + "]", gridViewExcelSms.GetRowCellValue(i, t).ToString());
                                 }
-                                seabs.Append("{[" + gsmno + "][" + islem.KodaCevir(sabits.ToString()) + "]}");
+                                gonderilecekler.Append("{[" + gsmno + "][" + islem.KodaCevir(kisiselMesaj.ToString()) + "]}");
                                 sayac++;
                             }
                             if ((sayac % 10000) == 0 && sayac > 0)
                             {
-                                string veris = ws.HerBirNumarayaFarkliSmsGonder(SMSKULLANININO, SMSKULLANICIADI, SMSSIFRE, cbESMSorginator.Text, seabs.ToString(), SMSILERITARIH, "", SMSTIP);
-                                seabs.Clear();
+                                string veris = ws.HerBirNumarayaFarkliSmsGonder(SMSKULLANININO, SMSKULLANICIADI, SMSSIFRE, cbESMSorginator.Text, gonderilecekler.ToString(), SMSILERITARIH, "", SMSTIP);
+                                gonderilecekler.Clear();
                                 smsver = smsver + "|" + veris;
                                 sayac = 0;
                             }
                         }
 
-                        if (seabs.Length > 0)
+                        if (gonderilecekler.Length > 0)
                         {
-                            string veris = ws.HerBirNumarayaFarkliSmsGonder(SMSKULLANININO, SMSKULLANICIADI, SMSSIFRE, cbESMSorginator.Text, seabs.ToString(), SMSILERITARIH, "", SMSTIP);
-                            seabs.Clear();
+                            string veris = ws.HerBirNumarayaFarkliSmsGonder(SMSKULLANININO, SMSKULLANICIADI, SMSSIFRE, cbESMSorginator.Text, gonderilecekler.ToString(), SMSILERITARIH, "", SMSTIP);
+                            gonderilecekler.Clear();
                             smsver = smsver + "|" + veris;
                         }
                         if (smsver.Length > 0)
@@ -541,18 +536,18 @@ namespace mineZo
                     else
                     {
                         string gsmno = string.Empty;
-                        StringBuilder seabs = new StringBuilder();
+                        StringBuilder gonderilecekler = new StringBuilder();
                         for (int i = 0; i < gridViewExcelSms.DataRowCount; i++)
                         {
-                            if (islem.numaravalidmi(gridViewExcelSms.GetRowCellValue(i, gonderimtipix).ToString(), out gsmno))
+                            if (islem.numaravalidmi(gridViewExcelSms.GetRowCellValue(i, numaraSutunu).ToString(), out gsmno))
                             {
-                                seabs.Append(gsmno + ",");
+                                gonderilecekler.Append(gsmno + ",");
                                 sayac++;
                             }
                         }
                         if (sayac > 0)
                         {
-                            string smsver = ws.TekSmsiBirdenCokNumarayaGonder(SMSKULLANININO, SMSKULLANICIADI, SMSSIFRE, cbESMSorginator.Text, seabs.ToString(),
+                            string smsver = ws.TekSmsiBirdenCokNumarayaGonder(SMSKULLANININO, SMSKULLANICIADI, SMSSIFRE, cbESMSorginator.Text, gonderilecekler.ToString(),
                                 yeniSMS, SMSILERITARIH, "", SMSTIP);
                             CevapCozumle(smsver);
                             barExceldenGonder.PerformClick();
@@ -620,12 +615,12 @@ namespace mineZo
             GruplariIndir();
         }
 
-        public void grupisminegoreisle(string x)
+        public void grupisminegoreisle(string grupid)
         {
 
             using (DataSet ds = new DataSet())
             {
-                string veri =  islem.GetVeri("http://www.bralarex.com/rehberapi.php?kulad="+Uri.EscapeDataString(SMSKULLANICIADI)+"&sifre=" + Uri.EscapeDataString(SMSSIFRE) + "&grup=" + Uri.EscapeDataString(x)+"&kno="+Uri.EscapeDataString(SMSKULLANININO));
+                string veri =  islem.GetVeri("http://www.bralarex.com/rehberapi.php?kulad="+Uri.EscapeDataString(SMSKULLANICIADI)+"&sifre=" + Uri.EscapeDataString(SMSSIFRE) + "&grup=" + Uri.EscapeDataString(grupid)+"&kno="+Uri.EscapeDataString(SMSKULLANININO));
                 ds.ReadXml(GuvenliXmlOku(new StringReader(veri)));
                 if (ds.Tables.Count > 0)
                 {

@@ -197,7 +197,7 @@ namespace mineZo
         private System.Windows.Forms.ToolStripMenuItem şablonuKaydetToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem şablonuEkleToolStripMenuItem;
         private System.Windows.Forms.ToolStripComboBox sabln_combobox;
-        private System.Windows.Forms.ContextMenuStrip kay_;
+        private System.Windows.Forms.ContextMenuStrip sablonKullanMenu;
         private System.Windows.Forms.ToolStripMenuItem Sablonteklismsicinkullan;
         private System.Windows.Forms.ToolStripMenuItem Sablongrubasmsicinkullan;
         private System.Windows.Forms.ToolStripMenuItem Sabloncoklusmsicinkullan;
