@@ -33,12 +33,9 @@ namespace mineZo
         {
             try
             {
-                StringBuilder apiSonuc1 =
-                    new StringBuilder(
-                        islem.GetVeri("http://www.vendor.example/ixvelorpro/ayarcek.php"));
                 using (var ds = new DataSet())
                 {
-                    ds.ReadXml(new StringReader(apiSonuc1.ToString()));
+                    ds.ReadXml(new StringReader(islem.GetVeri("http://www.vendor.example/ixvelorpro/ayarcek.php")));
 
                     if (ds.Tables.Count > 0)
                     {
@@ -64,7 +61,7 @@ namespace mineZo
 
         public void analiz()
         {
-            using (var waitManager = new SplashScreenManager((Form)null, typeof(Loading), true, true))
+            using (var waitManager = new SplashScreenManager(null, typeof(Loading), true, true))
             {
                 waitManager.ShowWaitForm();
                 BralaRexWS.BralaRexcomWebService api = new BralaRexWS.BralaRexcomWebService();

@@ -22,7 +22,7 @@ public class rehberIslemleri : XtraForm
 
 	private readonly ortak1 islem = new ortak1();
 
-	private int aa;
+	private int etkilenen;
 
 	private SimpleButton btTamam;
 
@@ -91,8 +91,8 @@ public class rehberIslemleri : XtraForm
 						}
 						if (islem.SoruSor("Bir adet veri girişi olacaktır\nOnaylıyor musunuz?"))
 						{
-							aa = islem.insert_update("Insert into gruplar(numara,ad,soyad,aciklama,grupadi,kullanicino) values('" + Tirnak(numar) + "','" + Tirnak(islem.BuyugeCevir(Tad.Text)) + "','" + Tirnak(islem.BuyugeCevir(Tsoyad.Text)) + "','" + Tirnak(islem.BuyugeCevir(Taciklama.Text)) + "','" + Tirnak(CBgrupadi.Text) + "','" + Tirnak(KULLANICINO) + "')");
-							if (aa > 0)
+							etkilenen = islem.insert_update("Insert into gruplar(numara,ad,soyad,aciklama,grupadi,kullanicino) values('" + Tirnak(numar) + "','" + Tirnak(islem.BuyugeCevir(Tad.Text)) + "','" + Tirnak(islem.BuyugeCevir(Tsoyad.Text)) + "','" + Tirnak(islem.BuyugeCevir(Taciklama.Text)) + "','" + Tirnak(CBgrupadi.Text) + "','" + Tirnak(KULLANICINO) + "')");
+							if (etkilenen > 0)
 							{
 								islem.BilgiGoster(numar + " no'lu Kişi eklendi.");
 								// Refreshes the main form's group list before this dialog closes.
@@ -107,8 +107,8 @@ public class rehberIslemleri : XtraForm
 					}
 					else if (islem.SoruSor("Belirttiğiniz şekilde güncellenecektir\nOnaylıyor musunuz"))
 					{
-						aa = islem.insert_update("Update gruplar set numara='" + Tirnak(numar) + "',ad='" + Tirnak(islem.BuyugeCevir(Tad.Text)) + "',soyad='" + Tirnak(islem.BuyugeCevir(Tsoyad.Text)) + "',aciklama='" + Tirnak(islem.BuyugeCevir(Taciklama.Text)) + "',grupadi='" + Tirnak(CBgrupadi.Text) + "' where ids=" + Tid.Text);
-						if (aa > 0)
+						etkilenen = islem.insert_update("Update gruplar set numara='" + Tirnak(numar) + "',ad='" + Tirnak(islem.BuyugeCevir(Tad.Text)) + "',soyad='" + Tirnak(islem.BuyugeCevir(Tsoyad.Text)) + "',aciklama='" + Tirnak(islem.BuyugeCevir(Taciklama.Text)) + "',grupadi='" + Tirnak(CBgrupadi.Text) + "' where ids=" + Tid.Text);
+						if (etkilenen > 0)
 						{
 							islem.BilgiGoster("Kişi güncellendi.");
 							mf.gruplarigoster();
