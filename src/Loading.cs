@@ -5,7 +5,7 @@ using DevExpress.XtraWaitForm;
 namespace mineZo;
 
 /// <summary>
-/// Wait form shown by every SplashScreenManager(…, typeof(Loading), …) while a job runs.
+/// Wait form shown by every SplashScreenManager(…, typeof(Loading), …) while a call runs.
 /// </summary>
 public class Loading : WaitForm
 {

@@ -1,4 +1,4 @@
-// One test per job of the plan, driven through Login, MainForm and their dialogs.
+// One test per task a user does, driven through Login, MainForm and their dialogs.
 using System;
 using System.Data;
 using System.Drawing;

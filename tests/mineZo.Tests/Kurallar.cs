@@ -1,4 +1,4 @@
-// The rules the jobs rest on, one test per group of cases.
+// The rules the program rests on, one test per group of cases.
 using System;
 using System.Linq;
 using System.Windows.Forms;
